@@ -1,0 +1,267 @@
+using System.Collections.Generic;
+
+namespace AbsurdArsenal
+{
+    public static partial class Catalog
+    {
+        /// <summary>
+        /// Compile-time aliases for the rarity enum, passed in the third slot of New to keep each
+        /// card on a line or two.
+        /// </summary>
+        private const CardInfo.Rarity C = CardInfo.Rarity.Common, U = CardInfo.Rarity.Uncommon, R = CardInfo.Rarity.Rare;
+
+        /// <summary>
+        /// Blu is DefensiveBlue and Cld is ColdBlue. The two are easy to swap when picking a theme.
+        /// </summary>
+        private const CardThemeColor.CardThemeColorType
+            Red = CardThemeColor.CardThemeColorType.DestructiveRed,
+            Yel = CardThemeColor.CardThemeColorType.FirepowerYellow,
+            Blu = CardThemeColor.CardThemeColorType.DefensiveBlue,
+            Wht = CardThemeColor.CardThemeColorType.TechWhite,
+            Pur = CardThemeColor.CardThemeColorType.EvilPurple,
+            Grn = CardThemeColor.CardThemeColorType.PoisonGreen,
+            Brn = CardThemeColor.CardThemeColorType.NatureBrown,
+            Cld = CardThemeColor.CardThemeColorType.ColdBlue,
+            Pnk = CardThemeColor.CardThemeColorType.MagicPink;
+
+        /// <summary>
+        /// Readonly and static, so only a field initializer or a static constructor in some part of
+        /// Catalog can assign it. It has no initializer here, and the field is null until one runs.
+        /// </summary>
+        public static readonly List<CardDef> All;
+
+        /// <summary>
+        /// Each statement builds one card. New takes name, description, rarity and theme, then
+        /// chained calls add stats and triggered effects. The method is private, so only Catalog
+        /// itself can call it.
+        /// </summary>
+        private static void Animals()
+        {
+            New("Angry Goose", "Block: HONK, chase them away, and bite the nearest one.", C, Wht)
+                .OnBlock(Do.Push(32, 8), Do.Bleed(6f, 3f), Do.Say("HONK")).Cd(4);
+            // Stat multipliers are read against 1.0 in the card text. Dmg(1.35) is the "+35%
+            // damage" shown, so update the description when tuning.
+            New("Peace Was Never An Option", "Goose rules. +35% damage. Hits steal their bread (speed).", U, Wht).Dmg(1.35)
+                .OnHit(0.2, Do.Steal(1.25f, 3f)).Cd(3);
+            New("Possum In The Attic", "Every 9s something scratches you. And bites the nearest foe.", C, Brn)
+                .Every(9, Do.HurtSelf(4), Do.Bleed(8f, 3f)).Hp(1.3);
+            New("Raccoon Hands", "Tiny criminal hands. Fast reload, and hits pickpocket HP.", C, Brn).Reload(0.65).Size(0.95)
+                .OnHit(0.2, Do.Leech(4f)).Cd(1);
+            New("Trash Panda", "Empty mag: rummage through the trash for 18 HP and a mine.", C, Brn)
+                .OnEmpty(Do.Heal(18), Do.Mine(25, 3.5f)).Cd(3);
+            // When OnHit, OnHurt or OnLand starts with a number below 1, the card text quotes it
+            // as a chance. The 0.3 here is the "30% chance" in the description, so keep the two in
+            // step.
+            New("Seagull Attack", "Hits have a 30% chance to swoop: yank them toward you.", C, Wht).OnHit(0.3, Do.YankT(25), Do.Say("MINE")).Cd(2);
+            New("Seagull Stole My Chips", "Enemy damage down. Every 10s, steal 10 HP from the nearest.", C, Wht).FoeDmg(0.93)
+                .Every(10, Do.Leech(10f));
+            New("Bird Poop", "Bullets fall straight down. Splat: toxic puddle on impact.", C, Wht).BGrav(5).Dmg(1.3)
+                .OnHit(Do.Puddle(0.3, 5, 3, 3, Shapes.Heal)).Cd(1);
+            New("Pigeon Mafia", "Enemies lose jump. Every 12s the family pays someone a visit.", U, Cld).FoeJump(0.85)
+                .Every(12, Do.Airstrike(3, 20), Do.Say("you didn't see nothin"));
+            New("Pigeon With One Foot", "Still out here. Regen, and landings are a little wobbly (hop).", C, Cld).Regen(3)
+                .OnLand(0.3, Do.Hop(3)).Cd(2);
+            New("Crow Remembers", "Get hit and the attacker is marked. The crows never forget.", U, Pur)
+                .OnHurt(Do.MarkT(0.4, 8), Do.BuffDmg(1.3, 3)).Cd(3);
+            New("Murder Of Crows", "Black bursts that home in on the nearest enemy.", R, Pur).Bursts(2).Tint(0.10f, 0.10f, 0.15f).Dmg(0.6)
+                .Homing(150);
+            // Negative amounts here, and in Dash(-30) and Launch(-8), sit where the card text
+            // describes the opposite motion to the positive form: pushing off instead of yanking
+            // in, jetting away, being pushed down.
+            New("Cat Knocks Glass", "Every 8s, push the nearest thing off a ledge. For no reason.", C, Pnk)
+                .Every(8, Do.LaunchT(35), Do.YankT(-25), Do.Say("*pushes*"));
+            New("Cat Zoomies At 3AM", "Every 10s: wild speed, zigzag hops, chaos.", C, Pnk).Every(10, Do.BuffMove(2.2, 1.5f), Do.Hop(6f))
+                .Zigzag(0.2);
+            New("If I Fits I Sits", "Small body. Huge satisfaction. Landings heal a little.", C, Pnk).Size(0.75f).Hp(1.05)
+                .OnLand(Do.Heal(5)).Cd(1);
+            // FoeHp(0.92) is the "Enemies lose 8% HP" text: 1 - 0.92 = 0.08.
+            New("Tabby Tax", "Enemies lose 8% HP. Every hit taxes them 4 more for the cat.", U, Yel).FoeHp(0.92)
+                .OnHit(0.3, Do.Leech(4)).Cd(1);
+            New("Orange Cat One Brain Cell", "Fast. Doesn't know why. Bullets bounce and wander.", C, Yel).Move(1.3)
+                .RandomBounces(2).Wavy(25, 6);
+            New("Black Cat Crossing", "Bad luck: hits taken have a 20% chance to Hex the room.", U, Pur)
+                .OnHurt(0.2, Do.Silence(1, 9), Do.Stun(0.4, 9)).Cd(3);
+            // Do.RearmBlock is passed without parentheses, unlike most effects, so it is a value
+            // or method group rather than the result of a call. Adding () changes what gets
+            // passed. The two OnBlock calls are chained so only the first list carries the 0.3
+            // argument.
+            New("Dog Ate My Homework", "Blocks sometimes refund. Excuses. Also bites (bleed).", C, Brn)
+                .OnBlock(0.3, Do.RearmBlock).OnBlock(Do.Bleed(5f, 2f)).Cd(2);
+            New("Who's A Good Boy", "It's you. Kills make you wag: speed boost and heal.", C, Yel).Move(1.15).Regen(2)
+                .OnKill(Do.BuffMove(1.5f, 3), Do.Heal(20));
+            New("Bad Dog", "Bullets bite and bleed. Reload suffers. BAD.", C, Red).Dmg(1.2).Reload(1.15)
+                .OnHit(0.3, Do.Bleed(6f, 3f)).Cd(1);
+            New("Chihuahua Fury", "Tiny. Trembling. Lethal. Bullets shake with rage.", U, Red).Size(0.65).Dmg(1.35)
+                .Rate(0.85).Hp(0.6).Zigzag(0.06);
+            New("Golden Retriever Energy", "Happy, big, not thinking. Bullets fetch: they come back.", C, Yel).Hp(1.25f)
+                .Jump(1.2).Boomerang(0.55);
+            New("Corgi Butt", "Short legs, tall ambitions. Landings bounce enemies up.", C, Yel).Size(0.85).Jump(1.3)
+                .OnLand(Do.Toss(15, 5)).Cd(1.5f);
+            New("Dachshund Long", "Dachshund very long. Bullets long: lasers on reload.", U, Brn).Hp(1.35)
+                .Move(0.9).OnReload(Do.Laser(25)).Cd(3);
+            New("Husky Argument", "Every 12s: AWOOOO. Pushes everyone away and silences them.", C, Cld)
+                .Every(12, Do.Push(28, 10), Do.Silence(0.6, 10), Do.Say("AWOOOOOO"));
+            New("Bee Movie Script", "Every 3s a sting poisons the nearest foe. According to all laws.", U, Yel)
+                .Every(3, Do.Poison(3, 3));
+            New("Killer Hornet", "Hits sting: poison and slow. They're the size of your thumb.", U, Yel)
+                .OnHit(0.4, Do.Poison(6, 3), Do.Chill(0.25f)).Cd(1).Tint(1f, 0.85f, 0f);
+            New("Queen Bee", "A swarm of tiny homing bullets. You barely move.", R, Yel).Bullets(5).Dmg(0.35)
+                .Move(0.85).Homing(200);
+            New("Ant Strength", "Ten times your weight. Tiny body, huge knockback.", U, Brn).Size(0.7).Dmg(1.3)
+                .Knock(2f).Hp(0.75f);
+            New("Fire Ant Colony", "A burning aura of ants follows you. Constantly.", U, Red)
+                .Every(5, Do.Aura(8, 5, 5));
+            New("Cockroach Survivor", "Respawn once. Survives the nuke. Revives with a nova.", R, Brn).Respawns(1).Regen(3)
+                .Dmg(0.85).OnRevive(Do.Nova(30, 8));
+            New("Giant Cockroach Flying", "Everyone screams. Enemies jump lower and shoot worse.", U, Brn).FoeJump(0.9)
+                .FoeSpread(0.10).Every(15, Do.Silence(0.8, 99), Do.Say("AAAAAAA"));
+            New("Mosquito At 3AM", "Every 5s a tiny whine and bite: leech from the nearest.", C, Grn)
+                .Every(5, Do.Leech(5f), Do.Frost(0.3, 12));
+            New("Tick Bite", "Hits latch on: bleed for 5 seconds. You never notice.", C, Brn).OnHit(0.3, Do.Bleed(4f, 5f))
+                .Cd(1).Life(0.15);
+            New("Sloth Mode", "Slow, slow, slow. Huge regen. Bullets also nap mid-flight.", U, Brn).Move(0.65)
+                .Regen(14).Stutter(0.5f, 0.4);
+            New("Snail Mail", "Bullets crawl, then accelerate like crazy. Delivered with interest.", C, Grn).Speed(0.4)
+                .Accel(4, 4).Dmg(1.5f);
+            New("Turbo Snail", "Snail, but it's got a racing stripe. Leaves a slime trail.", C, Grn).Move(1.18).Hp(1.05)
+                .Every(4, Do.Puddle(0.3, 0, 2.5f, 3, Shapes.Heal));
+            // Move receives both 0.75f and 0.9 across cards, so it must accept a double (or have
+            // an overload). 0.75f widens exactly, so the suffix changes nothing here.
+            New("Tortoise Beats Hare", "Slow. Inexorable. Bullets ignore walls and slowly home.", R, Grn).Move(0.75f)
+                .Phase().Hp(1.3).Homing(70);
+            // The 0.5f between the interval and the effects is the "50% chance to nap". The 9 is
+            // the "every 9s".
+            New("Hare Was Napping", "Fast and sleepy. Every 9s, 50% chance to nap. Snore heals.", C, Pnk).Move(1.5f)
+                .Every(9, 0.5f, Do.StunSelf(0.5f), Do.Heal(15));
+            New("Rabbit Multiplication", "Bullets breed: every hit has a chance to chain to more rabbits.", U, Pnk).Bullets(2)
+                .Dmg(0.65).OnHit(0.25f, Do.Zap(10, 3)).Cd(1);
+            // Around wraps another effect. Its 6 matches the 6 given to Nova; change them
+            // together.
+            New("Hedgehog Hug", "Hits taken fire spikes: everyone close bleeds.", C, Brn)
+                .OnHurt(0.5f, Do.Nova(15, 6), Do.Around(6, Do.Bleed(4, 3))).Cd(1.5f);
+            New("Armadillo Curl", "Block: curl into a ball and roll away with saws out.", U, Brn)
+                .OnBlock(Do.Dash(40), Do.SawBlades(2, 12, 1.5f)).Cd(3).Hp(1.1);
+            New("Skunk In The Vents", "Every 6s, a stink cloud opens on the nearest enemy.", U, Grn)
+                .Every(6, Do.Puddle(0.5f, 6, 6, 3));
+            New("Bear Hug", "Block pulls enemies in and crushes the nearest one.", U, Brn)
+                .OnBlock(Do.Pull(38, 11), Do.Freeze(0.5f), Do.Bleed(6f, 2f)).Cd(3).Hp(1.15);
+            New("Bear Market", "Enemy damage down, your speed down. Hits weaken them further.", U, Brn)
+                .FoeDmg(0.88).Move(0.92).OnHit(0.2, Do.WeakenT(0.8, 3)).Cd(3);
+            New("Bull Market", "Charging and reckless. Block rams you forward.", U, Red).Dmg(1.25f).Move(1.12)
+                .OnBlock(Do.Dash(50), Do.Nova(15, 4)).Cd(2);
+            // Color.white is written with its full namespace because this file imports only
+            // System.Collections.Generic. Shortening it to Color needs a using UnityEngine.
+            New("Cocaine Bear", "Absolutely unhinged. Fast, strong, doomed, and leaves a trail.", R, Wht).Dmg(1.6)
+                .Move(1.5f).Rate(0.75f).Every(8, Do.HurtSelf(10), Do.Puddle(0.4, 0, 5, 3, UnityEngine.Color.white));
+            New("Grizzly Patience", "Stands up. Big HP. Big swing: hits launch them.", U, Brn).Hp(1.7).Knock(1.5f)
+                .Rate(1.2).OnHit(0.3, Do.LaunchT(30)).Cd(2);
+            // Nova and Stun share the 7, as Whale Fall's pair share 12. Tune them as a pair.
+            New("Drop Bear", "Landing on someone is a meteor. Australian fact.", U, Brn)
+                .OnLand(Do.Nova(25, 7), Do.Stun(0.3, 7)).Cd(1.5f);
+            New("Honey Badger", "Doesn't care. Hits taken enrage it. Poison does nothing (regen).", R, Brn)
+                .OnHurt(Do.BuffDmg(1.3, 2), Do.BuffRate(0.8, 2)).Regen(5).Hp(1.2);
+            // Do.Shuffle also goes in without parentheses, so the note on Do.RearmBlock applies
+            // here too.
+            New("Emu War", "You will lose this. Enemies are faster, you hit harder, emus everywhere.", U, Brn).FoeMove(1.08)
+                .Dmg(1.45).Every(15, Do.Shuffle, Do.Say("the emus have won"));
+            New("Kangaroo Kickbox", "Block punts the nearest foe into orbit and stuns it.", U, Brn)
+                .OnBlock(Do.Push(52, 7), Do.LaunchT(40), Do.Freeze(0.3)).Cd(3);
+            // OneOf takes alternatives. All three carry the same 12 because the text promises a
+            // "12s buff" whichever one is picked.
+            New("Platypus Confusion", "Mammal? Duck? Random 12s buff each battle. Hits poison (spurs).", U, Grn)
+                .OnStart(Do.OneOf(Do.BuffJump(1.6, 12), Do.BuffMove(1.6, 12), Do.BuffDmg(1.5f, 12)))
+                .OnHit(0.15, Do.Poison(6, 3)).Cd(2);
+            New("Duck Season", "Rabbit season! Shots push you down. Hits duck them (stun).", C, Yel)
+                .OnShoot(Do.Launch(-8)).Dmg(1.15).OnHit(0.1, Do.Freeze(0.4)).Cd(2);
+            New("Rubber Ducky Bath", "Bullets float and bob on the water. Squeak on hit.", C, Yel).BGrav(0.05)
+                .Wavy(15, 7).Tint(1f, 0.9f, 0.1f).Dmg(1.05);
+            New("Duck With A Knife", "No reason. Bigger bullets. Hits stab and bleed.", C, Yel).BSize(0.4).Dmg(1.15)
+                .OnHit(0.35, Do.Bleed(7f, 3f)).Cd(1);
+            New("Capybara Friend", "Every animal likes you. Every 8s a hot spring heals you.", C, Brn)
+                .Every(8, Do.Mend(10, 4), Do.HealFoes(5, 99));
+            New("Moo Deng Energy", "Small, wet, bitey and famous. Get hit: bite back.", U, Pnk).Size(0.75f).Dmg(1.2)
+                .OnHurt(0.4, Do.Bleed(8f, 3f), Do.Say("*bites*")).Cd(3);
+            New("Cow Tipping", "Block flips the nearest enemy skyward and upside down.", U, Wht)
+                .OnBlock(Do.Toss(38, 8), Do.LaunchT(30)).Cd(3);
+            New("Spherical Cow", "Physicist's dream. Size up, gravity down. Bullets orbit.", U, Wht).Size(1.4).Grav(0.5f)
+                .Hp(1.2).Orbit(300, 1f);
+            New("Goat Screaming", "Every 15s: AAAAAA. Silences the area and stuns the nearest.", U, Wht)
+                .Every(15, Do.Silence(1, 12), Do.Freeze(0.6), Do.Say("AAAAAAAAAAAA"));
+            New("Fainting Goat", "Hits taken: 20% you faint. When you get up, a nova.", C, Wht).Dmg(1.3)
+                .OnHurt(0.2, Do.StunSelf(0.6), Do.Nova(25, 6));
+            New("Alpaca Spit", "Hits splatter: they're slowed and grossed out.", C, Wht)
+                .OnHit(0.4, Do.SlowT(0.7, 2), Do.Puddle(0.3, 0, 2, 2, UnityEngine.Color.white)).Cd(1.5f).Dmg(1.1);
+            New("Horse Girl Phase", "Fast, thinks about horses. Every 6s, a galloping dash.", C, Pnk).Move(1.3)
+                .Jump(1.1).Every(6, Do.BuffMove(1.6, 2), Do.Say("*neigh*"));
+            New("Horse With No Name", "Vast and nameless. Bullets drift across the desert.", C, Brn).Dmg(1.15)
+                .Wavy(10, 4);
+            New("Pig Flying", "Now it's happened. Low gravity and the bullets fly too.", U, Pnk).Size(1.3).Grav(0.35)
+                .Hp(1.2).BGrav(0.1);
+            New("Chicken Crossing Road", "Block dashes you across. Bullets never look back (accelerate).", C, Wht)
+                .OnBlock(Do.Dash(45)).Accel(2, 2);
+            // The 0.25f is the "Below 25% HP" threshold in the text.
+            New("Headless Chicken", "Below 25% HP: run around, teleport, bullets go wild.", U, Red)
+                .OnLow(0.25f, Do.BuffMove(2.2, 5), Do.Hop(8), Do.BuffRate(0.6, 5)).RandomBounces(1);
+            New("Rooster At 5AM", "Each battle starts with a scream: everyone stunned and shaken.", C, Red)
+                .OnStart(Do.Shake(60), Do.Stun(0.6, 99), Do.Say("COCK-A-DOODLE-DOO")).Dmg(1.1);
+            New("Owl Stare", "Perfect accuracy. Every 6s you stare: the nearest foe is marked.", C, Brn).Spread(-0.20)
+                .BSize(0.2).Every(6, Do.MarkT(0.25f, 3));
+            New("Bat Sonar", "Bullets ignore walls and find their way home.", U, Pur).Phase().Rate(1.25f).Homing(100);
+            New("Vampire Bat Diet", "Lifesteal. Hits drain. Only at night. It's always night.", U, Pur).Life(0.3)
+                .OnHit(0.3, Do.Leech(5)).Cd(1);
+            New("Snake In My Boot", "Hits poison. There's a snake in your boot. Jump higher.", C, Grn).OnHit(0.3, Do.Poison(5, 3))
+                .Cd(1).Jump(1.15);
+            New("Rattlesnake Warning", "Get hit: rattle (+fire rate) and the attacker is poisoned.", C, Brn)
+                .OnHurt(Do.BuffRate(0.75f, 1.5f), Do.Poison(6, 3)).Cd(2);
+            New("Boa Constrictor Hug", "Every 7s, constrict the nearest enemy: yank, squeeze, freeze.", U, Grn)
+                .Every(7, Do.YankT(40), Do.Freeze(0.5f), Do.Bleed(6f, 2f));
+            New("Danger Noodle", "Fast, long, feared. Bullets slither in a wave.", C, Grn).Rate(0.8).Move(1.1).Wavy(30, 12);
+            New("Komodo Bite", "Every hit is a slow, inevitable doom. Poison stacks.", R, Grn).PctDmg(0.05).OnHit(Do.Poison(5, 6))
+                .Cd(0.5f);
+            New("Gecko Feet", "Two extra jumps. Sticky, somehow. Landings stick foes nearby.", C, Grn).Jumps(2)
+                .OnLand(Do.Frost(0.3, 5)).Cd(2);
+            New("Frog Rain", "Every 6s, frogs fall from the sky all over the map.", U, Grn)
+                .Every(6, Do.Rain(5, 10, Shapes.Toxic), Do.Toss(20, 10));
+            New("Tree Frog Moisturized", "Hydrated. Flourishing. Every 8s, a moisturizing heal field.", C, Grn).Regen(3)
+                .Move(1.08).Every(8, Do.Mend(8, 3));
+            // The 0.3 and 0.5f are the "Below 30%" and "regrow 50%" in the text.
+            New("Axolotl Regeneration", "Regrows limbs. Huge regen. Below 30%, regrow 50% instantly.", R, Pnk).Regen(11)
+                .Size(0.85).Dmg(0.85).OnLow(0.3, Do.HealPct(0.5f));
+            New("Shrimp Posture", "Shrimp. Better health. Every 20s a reminder to sit up.", C, Pnk).Hp(1.15)
+                .Every(20, Do.Say("fix your posture"), Do.Heal(10)).Note("Yes", "Fix your back", true);
+            New("Pistol Shrimp", "Real animal. Snap: every hit is a cavitation shockwave.", R, Red).Dmg(1.7)
+                .Size(0.7).Hp(0.6).Rockets(25, 4);
+            New("Crab Bucket", "Enemies are held back. Hits pull them back down into the bucket.", U, Red)
+                .FoeMove(0.93).FoeJump(0.93).OnHit(0.2, Do.YankT(20)).Cd(2);
+            New("Lobster Immortality", "Reportedly doesn't age. +1 respawn. Returns with claws (saws).", R, Red)
+                .Respawns(1).Move(0.9).OnRevive(Do.SawBlades(2, 15, 6));
+            // The 7 after Nova and Stun matches Around(7f, ...). The text promises all three
+            // effects to the same foes, so keep the three equal when tuning.
+            New("Jellyfish Sting", "Block stings every foe around you: hurt, stunned and poisoned.", U, Pnk)
+                .OnBlock(Do.Nova(15, 7), Do.Stun(0.3, 7), Do.Around(7f, Do.Poison(6, 3))).Cd(2);
+            New("Octopus Eight Guns", "Eight guns. Each one wiggles independently.", R, Pur).Bullets(7).Spread(0.6)
+                .Dmg(0.3).Wavy(25, 10);
+            New("Squid Ink", "Every 8s: silence the area, blind the nearest, and jet away.", U, Pur)
+                .Every(8, Do.Silence(0.8, 9), Do.Hex(1), Do.Dash(-30));
+            New("Pufferfish", "Get hit: inflate huge and spike everyone nearby.", U, Yel)
+                .OnHurt(0.5f, Do.Inflate(1.6, 2), Do.Nova(15, 6), Do.Around(6f, Do.Poison(5, 3))).Cd(4).Hp(1.2);
+            // Execute(0.15) is the "below 15%" in the text.
+            New("Shark Week", "Hits heal. Hits on low-HP prey: frenzy (execute below 15%).", R, Cld).OnDeal(Do.Heal(5))
+                .Dmg(1.1).OnHit(Do.Execute(0.15));
+            New("Baby Shark", "Every 20s: doo doo doo. Everyone is stunned by the song.", C, Pnk)
+                .Every(20, Do.Say("doo doo doo doo doo doo"), Do.Stun(0.5f, 99));
+            New("Whale Fall", "Massive landing, massive everything. Landings crater.", R, Blu).Size(1.8).Grav(1.4)
+                .OnLand(Do.Nova(40, 12), Do.Stun(0.4, 12)).Cd(2).Hp(2);
+            New("Sea Lion", "Excuse me, cite a source for that bullet? Hits Hex the target.", C, Cld)
+                .OnHit(0.2, Do.Hex(1), Do.Say("source?")).Cd(5).Dmg(1.15);
+            New("Dolphin Assassin", "Secretly smart. Secretly evil. Bullets home and bounce smart.", R, Cld).SmartBounces(2)
+                .Homing(110).Dmg(1.05);
+            New("Penguin Slide", "Land on your belly, slide fast, and chill the floor.", C, Cld).Move(1.15).Jump(0.85)
+                .OnLand(Do.BuffMove(1.4, 1), Do.Puddle(0.4, 0, 3, 2, Shapes.Ice)).Cd(2);
+            New("Sad Zoo Animal", "A big sad heal every 10 seconds. Nobody visits.", C, Cld)
+                .Every(10, Do.Mend(10, 3)).Move(0.95);
+            New("Wombat Cube Poop", "Cube-shaped bullets. They stop and stack mid-air.", C, Brn).BSize(0.25f).Dmg(1.12)
+                .Stutter(0.3, 0.2).Note("Yes", "Cubes", true);
+        }
+    }
+}

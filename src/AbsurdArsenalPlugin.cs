@@ -34,6 +34,7 @@ namespace AbsurdArsenal
             }
             new Harmony(ModId).PatchAll();
             Slots.RegisterAll();
+            FloatText.Enabled = true;
 
             // Battle start resets the history and rolls the round's chaos; every phase boundary
             // clears buffs, zones, afflictions, marks, safety timers, halos and weather.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using static AbsurdArsenal.Builder;
 using static AbsurdArsenal.Shapes;
 using static AbsurdArsenal.CardDef;
 

@@ -53,9 +53,9 @@ namespace AbsurdArsenal
         /// Index is taken from the count before the add, so it always equals the card's position in
         /// All. The card is returned so stat and trigger calls can be chained onto it.
         /// </summary>
-        private static CardDef New(string name, string desc, CardInfo.Rarity rarity, CardThemeColor.CardThemeColorType theme)
+        private static CardDef New(string name, string desc, CardInfo.Rarity rarity = CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType color = default)
         {
-            var d = new CardDef { Index = All.Count, Name = name, Desc = desc, Rarity = rarity, Theme = theme };
+            var d = new CardDef { Index = All.Count, Name = name, Desc = desc, Rarity = rarity, Theme = color };
             All.Add(d);
             return d;
         }

@@ -1,4 +1,3 @@
-using AbsurdArsenal.Framework;
 using UnityEngine;
 
 namespace AbsurdArsenal {
@@ -23,10 +22,10 @@ namespace AbsurdArsenal {
         // Adding or removing an entry makes the description wrong.
         New("Dice Goblin", "Every 8s, roll a d6: heal, rage, mud, teleport, meteor, or a turret.", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.MagicPink)
             .Every(8, Do.OneOf(Do.Heal(25), Do.BuffDmg(1.5, 3), Do.BuffMove(0.7, 3), Do.Hop(9), Do.Meteor(35, 4), Do.Turret(8, 4)));
-        // These six OneOf entries follow the order of the text's list. HurtSelf passes fatal:
+        // These six OneOf entries follow the order of the text's list. HurtSelf passes lethal:
         // false here, as it does at every other use in this file.
         New("Wheel Of Fortune", "Block spins the wheel: orbital, heal, freeze, swap, ouch, or saws.", CardInfo.Rarity.Rare, CardThemeColor.CardThemeColorType.FirepowerYellow)
-            .OnBlock(Do.OneOf(Do.Orbital(70), Do.HealPct(0.5), Do.Stun(0.8, 12), Do.Swap, Do.HurtSelf(25, fatal: false), Do.SawBlades(4, 15, 4))).Cd(3);
+            .OnBlock(Do.OneOf(Do.Orbital(70), Do.HealPct(0.5), Do.Stun(0.8, 12), Do.Swap, Do.HurtSelf(25, lethal: false), Do.SawBlades(4, 15, 4))).Cd(3);
         // The two-number form of Every takes a period and then a chance. The text's "Every 4s, 25%
         // chance" matches 4 and 0.25 here. Quantum Tunneling and Monkey's Paw use the same form
         // with a 0.5 chance.
@@ -54,7 +53,7 @@ namespace AbsurdArsenal {
         New("Stack Overflow", "Bullets on bullets on bullets, recursing in spirals.", CardInfo.Rarity.Rare, CardThemeColor.CardThemeColorType.TechWhite)
             .Bullets(3).Bursts(1).Dmg(0.4).Reload(1.3).Spiral(400, 2);
         New("Memory Leak", "Ammo grows. Reload grows. Every 5s it leaks poison at your feet.", CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.PoisonGreen)
-            .Ammo(8).ReloadAdd(1).Every(5, Do.Puddle(0.2, 6, 3));
+            .Ammo(8).ReloadAdd(1).Every(5, Do.Puddle(0.2, 6, 3, 4));
         // The text names three bugs, one for each OneOf entry.
         New("Works On My Machine", "Huge damage. Every 12s a random bug: lag, teleport, or upside down.", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.TechWhite)
             .Dmg(1.7).Every(12, Do.OneOf(Do.StunSelf(0.3), Do.Hop(8), Do.Upsidedown(1)));
@@ -104,7 +103,7 @@ namespace AbsurdArsenal {
             .Respawns(1).OnRevive(Do.Nova(50, 10), Do.Turret(12, 8), Do.Turret(12, 8));
         // demonic
         New("Cursed Idol", "Double damage and lifesteal. Every 6s, the idol takes its toll.", CardInfo.Rarity.Rare, CardThemeColor.CardThemeColorType.EvilPurple)
-            .Dmg(2).Life(0.3).Every(6, Do.HurtSelf(8, fatal: false));
+            .Dmg(2).Life(0.3).Every(6, Do.HurtSelf(8, lethal: false));
         New("Monkey's Paw", "Huge HP. Every 8s, a wish backfires: stun, shrink, or swap.", CardInfo.Rarity.Rare, CardThemeColor.CardThemeColorType.NatureBrown)
             .Hp(2.5).Every(8, 0.5, Do.OneOf(Do.StunSelf(0.4), Do.Inflate(0.6, 3), Do.Swap));
         New("Deal With The Devil", "Huge damage. Kills feed the devil: big heal, and a burning aura.", CardInfo.Rarity.Rare, CardThemeColor.CardThemeColorType.DestructiveRed)
@@ -145,7 +144,7 @@ namespace AbsurdArsenal {
             .Note("Yes", "Fantastic", true).Move(1.03).OnKill(Do.Say("*tips tiny hat*"));
         New("Blank Card", "It has no stats. Every 20s it does something. Do you trust it?", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.TechWhite)
             .Note("???", "Nothing", true).Every(20,
-                Do.OneOf(Do.Orbital(60), Do.Heal(40), Do.Swap, Do.HurtSelf(5, fatal: false), Do.Rain(4, 20)));
+                Do.OneOf(Do.Orbital(60), Do.Heal(40), Do.Swap, Do.HurtSelf(5, lethal: false), Do.Rain(4, 20)));
         New("Extra Pickle", "Slight improvement to all of life. Hits sometimes add brine.", CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.PoisonGreen)
             .Dmg(1.03).Hp(1.03).Move(1.03).Regen(0.5).OnHit(0.10, Do.Poison(4, 3)).Cd(2);
     }

@@ -38,7 +38,7 @@ namespace AbsurdArsenal
 
             New("Trust Exercise", "Block: everyone trades places, then everyone is stunned. Bonding.", CardInfo.Rarity.Rare, CardThemeColor.CardThemeColorType.MagicPink)
                 .OnBlock(
-                    Do.Shuffle, Do.Stun(0.4)).Cd(6f);
+                    Do.Shuffle, Do.Stun(0.4, 99)).Cd(6f);
 
             New("Pizza Over Raises", "Reloads heal you. Kills throw a pizza party healing field.", CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.FirepowerYellow)
                 .OnReload(Do.Heal(7)).OnKill(Do.Mend(15,3));
@@ -121,7 +121,7 @@ namespace AbsurdArsenal
             // with enemies, for 0.2s against their 0.4s.
             New("Monday", "Everyone is slower. Every 10s everyone naps, including you.", CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.ColdBlue)
                 .FoeMove(0.85).Move(0.92)
-                .Every(10f, Do.Stun(0.4), Do.StunSelf(0.2), Do.Say("ugh, monday"));
+                .Every(10f, Do.Stun(0.4, 99), Do.StunSelf(0.2), Do.Say("ugh, monday"));
 
             // "Below 50% HP" is the 0.5 threshold, and "double speed" is the BuffMove factor of 2.
             New("Friday At 4:59", "Below 50% HP: double speed and you blink toward the exit.", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.FirepowerYellow)
@@ -318,7 +318,7 @@ namespace AbsurdArsenal
 
             New("Keynote Speech", "Every 30s: fireworks, applause, and the whole room is stunned.", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.TechWhite)
                 .Every(30f,
-                    Do.Fireworks(6,10), Do.Stun(1), Do.Say("thank you. no, thank YOU.")).Hp(1.2);
+                    Do.Fireworks(6,10), Do.Stun(1, 99), Do.Say("thank you. no, thank YOU.")).Hp(1.2);
 
             New("PowerPoint Transition", "Every 6s you star-wipe forward. Bullets fly in one by one.", CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.TechWhite)
                 .Every(6f, Do.Blink(6)).Move(1.1)

@@ -1,9 +1,7 @@
 using UnityEngine;
 using static CardInfoStat;
-using static AbsurdArsenal.DSL;
 using Rarity = CardInfo.Rarity;
 using Col = CardThemeColor.CardThemeColorType;
-using Act = AbsurdArsenal.Effects.ActionDef;
 
 namespace AbsurdArsenal
 {

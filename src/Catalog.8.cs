@@ -1,5 +1,4 @@
 using UnityEngine;
-using static AbsurdArsenal.D;
 using static AbsurdArsenal.Shapes;
 
 namespace AbsurdArsenal {

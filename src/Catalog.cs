@@ -25,12 +25,6 @@ namespace AbsurdArsenal
             Pnk = CardThemeColor.CardThemeColorType.MagicPink;
 
         /// <summary>
-        /// Readonly and static, so only a field initializer or a static constructor in some part of
-        /// Catalog can assign it. It has no initializer here, and the field is null until one runs.
-        /// </summary>
-        public static readonly List<CardDef> All;
-
-        /// <summary>
         /// Each statement builds one card. New takes name, description, rarity and theme, then
         /// chained calls add stats and triggered effects. The method is private, so only Catalog
         /// itself can call it.

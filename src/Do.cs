@@ -259,7 +259,7 @@ namespace AbsurdArsenal
         }
 
         // Fraction of the caster's own max health.
-        public static Act HealPct(double fraction)
+        public static Act HealPct(double fraction = 1)
         {
             return delegate (Ctx c) { c.H.Heal((float)fraction * c.D.maxHealth); Fx.Healing(c.Pos, Shapes.Heal); HealNumber(c.P, (float)fraction * c.D.maxHealth); };
         }
@@ -591,7 +591,7 @@ namespace AbsurdArsenal
             if (p == null) return;
             Color body = Color.Lerp(Accent(Color.white), Color.white, 0.25f);
             float scale = 1f;
-            FloatText.Spawn(p.transform.position + Vector2.up * 2.6f, text, body, scale, 2.2f, 1.2f, p.transform, 4f);
+            FloatText.Spawn((Vector2)p.transform.position + Vector2.up * 2.6f, text, body, scale, 2.2f, 1.2f, p.transform, 4f);
         }
 
         // A damage number over `at`, larger for bigger hits.
@@ -610,7 +610,7 @@ namespace AbsurdArsenal
         {
             // Heals under 4 show no number.
             if (p == null || amount < 4f) return;
-            FloatText.Spawn(p.transform.position + new Vector2(UnityEngine.Random.Range(-0.5f, 0.5f), 1.4f),
+            FloatText.Spawn((Vector2)p.transform.position + new Vector2(UnityEngine.Random.Range(-0.5f, 0.5f), 1.4f),
                 "+" + Mathf.RoundToInt(amount).ToString(), Shapes.Heal, 0.6f, 0.9f, 1.8f, null, 0f);
         }
 
@@ -619,7 +619,7 @@ namespace AbsurdArsenal
         {
             if (p == null || def == null) return;
             Fx.Style look = def.Look;
-            FloatText.Spawn(p.transform.position + Vector2.up * 1.9f, def.Name.ToUpperInvariant(),
+            FloatText.Spawn((Vector2)p.transform.position + Vector2.up * 1.9f, def.Name.ToUpperInvariant(),
                 look.Accent, 0.55f, 1.3f, 1.4f, p.transform, 0f);
             // Looks with fewer than 3 sides fall back to a 12-sided halo.
             Halo.Attach(p, look.Accent, 0.45f, 2.2f, look.Sides >= 3 ? look.Sides : 12, look.Star, 6f);
@@ -1465,7 +1465,7 @@ namespace AbsurdArsenal
                 if (!c.Mine) return;
                 foreach (Player p in Foes(c, (float)radius))
                 {
-                    Bolt.Spawn(p.transform.position + Vector2.up * 30f, p.transform.position, Shapes.Holy, 0.5f, 1.5f, 0.3f);
+                    Bolt.Spawn((Vector2)p.transform.position + Vector2.up * 30f, p.transform.position, Shapes.Holy, 0.5f, 1.5f, 0.3f);
                     // fraction is of the foe's max health before Hurt doubles and caps it. 0.2
                     // deals 40%, and anything from 0.3 up hits the 60% cap.
                     if (c.Mine) Hurt(p, (float)fraction * p.data.maxHealth, c.P);

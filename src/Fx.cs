@@ -138,7 +138,7 @@ namespace AbsurdArsenal
             }
         }
 
-        public static void Radial(UnityEngine.Vector2 p, float r, UnityEngine.Color c, bool inward)
+        public static void Radial(UnityEngine.Vector2 p, float r, UnityEngine.Color c, bool inward = false)
         {
             int n = Mathf.Clamp((int)(r * 5f), 10, 50);
             for (int i = 0; i < n; i++)

@@ -1,0 +1,27 @@
+// Stand-in for the Unity engine's Debug log and Application: each log call writes one line to the console.
+using System;
+
+namespace UnityEngine
+{
+    public static class Debug
+    {
+        public static void Log(object message) => Console.WriteLine(message);
+        public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
+        public static void LogError(object message) => Console.WriteLine("Error: " + message);
+        public static void LogException(Exception exception) =>
+            Console.WriteLine("Exception: " + exception.GetType().Name + ": " + exception.Message);
+    }
+
+    public static class Application
+    {
+        /// <summary>Raised once when the game quits.</summary>
+        public static event Action quitting;
+
+        public static void Quit()
+        {
+            var q = quitting;
+            quitting = null;
+            q?.Invoke();
+        }
+    }
+}

@@ -47,7 +47,8 @@ public class Gun : MonoBehaviour
             Vector2 aim = ((Vector2)data.aimDirection).normalized;
             float angle = (count > 1 ? (i - (count - 1) / 2f) * 4f : 0f) + UnityEngine.Random.Range(-1f, 1f) * spread * 30f;
             Vector2 dir = Quaternion.Euler(0f, 0f, angle) * aim;
-            ShootPojectileAction?.Invoke(Fire((Vector2)player.transform.position + aim, dir));
+            var bullet = Fire((Vector2)player.transform.position + aim, dir);
+            ShootPojectileAction?.Invoke(bullet);
         }
         ammoLeft.AfterShot();
         return true;

@@ -129,7 +129,7 @@ public class HealthHandler : GamePart
         if (data.dead || amount <= 0f) return;
         float before = data.health;
         data.health = Mathf.Min(data.maxHealth, data.health + amount);
-        if (!quiet) Debug.Log($"{player} heals {data.health - before:0.#} ({data.health:0.#}/{data.maxHealth:0.#})");
+        if (!quiet && data.health > before) Debug.Log($"{player} heals {data.health - before:0.#} ({data.health:0.#}/{data.maxHealth:0.#})");
     }
 
     /// <summary>Damage along <paramref name="damage"/>; a hit that is not lethal leaves 1 health at least.</summary>
@@ -149,7 +149,7 @@ public class HealthHandler : GamePart
                 damagingPlayer.data.healthHandler.Heal(amount * damagingPlayer.data.stats.lifeSteal);
         }
         data.stats.WasDealtDamageAction?.Invoke(damage, self);
-        if (data.health <= 0f) Die();
+        if (data.health <= 0f && !data.dead) Die();
     }
 
     public void CallTakeForce(Vector2 force, ForceMode2D mode = ForceMode2D.Impulse, bool forceIgnoreMass = false, bool ignoreBlock = false, float setFlying = 0f)

@@ -117,7 +117,6 @@ namespace UnityEngine
 
         internal void Attach(Component c)
         {
-            c.gameObject = c.gameObject ?? this;
             c.gameObject = this;
             c.name = name;
             components.Add(c);
@@ -336,7 +335,7 @@ namespace UnityEngine
             if (o is GameObject go)
             {
                 foreach (var child in go.transform.children.ToList()) Kill(child.gameObject);
-                foreach (var c in go.components.ToList()) Kill(c);
+                foreach (var c in go.components.Where(c => !(c is Transform)).ToList()) Kill(c);
                 go.transform.parent?.children.Remove(go.transform);
                 go.destroyed = true;
             }

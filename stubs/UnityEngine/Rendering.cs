@@ -80,7 +80,20 @@ namespace UnityEngine
 
     public class TextMesh : Component
     {
-        public string text = "";
+        string shown = "";
+
+        /// <summary>Logs the text a person would see; a shadow copy beside it is not logged again.</summary>
+        public string text
+        {
+            get => shown;
+            set
+            {
+                var parent = transform.parent;
+                bool copy = parent != null && parent.children.Any(c => c.GetComponent<TextMesh>() is TextMesh t && t != this && t.shown == value);
+                if (!string.IsNullOrEmpty(value) && value != shown && !copy) Debug.Log("Text shown: " + value.Replace("\n", " "));
+                shown = value;
+            }
+        }
         public Font font;
         public int fontSize;
         public float characterSize = 1f;

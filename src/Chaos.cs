@@ -75,11 +75,12 @@ namespace AbsurdArsenal
             try
             {
                 var k = (Kind)kind;
-                Current = k;
                 Apply(k, seed);
                 // Colors[kind] relies on kind lying inside the enum's range, which Roll
-                // guarantees.
+                // guarantees. Begin ends any earlier weather, which clears Current, so Current is
+                // set after it.
                 Weather.Begin(k, Colors[kind]);
+                Current = k;
             }
             catch (Exception e) { Debug.LogException(e); }
         }

@@ -86,14 +86,17 @@ namespace Example
             Engine.Frame(Step);
         }
 
-        static float Number(string s) => float.Parse(s, CultureInfo.InvariantCulture);
+        static bool Number(string[] w, int i, out float x)
+        {
+            x = 0f;
+            return w.Length > i && float.TryParse(w[i], NumberStyles.Float, CultureInfo.InvariantCulture, out x);
+        }
 
         string Play(string[] w)
         {
-            float x;
+            float x, y;
             var p = w.Length > 1 ? Find(w[1]) : null;
-            bool needsPlayer = w[0] != "battle" && w[0] != "point" && w[0] != "round" && w[0] != "game" && w[0] != "pickstart"
-                && w[0] != "wait" && w[0] != "draw" && w[0] != "seed" && w[0] != "show";
+            bool needsPlayer = new[] { "pick", "remove", "shoot", "block", "land", "hurt", "heal", "move" }.Contains(w[0]);
             if (needsPlayer && p == null) return w.Length > 1 ? "no player " + w[1] : "which player?";
             string rest = string.Join(" ", w.Skip(2));
             switch (w[0])
@@ -121,21 +124,21 @@ namespace Example
                 case "block": p.data.block.TryBlock(); return null;
                 case "land": p.data.TouchGround(1f); return null;
                 case "hurt":
-                    if (w.Length < 3 || !float.TryParse(w[2], NumberStyles.Float, CultureInfo.InvariantCulture, out x)) return "hurt P AMOUNT [BY]";
+                    if (!Number(w, 2, out x)) return "hurt P AMOUNT [BY]";
                     var by = w.Length > 3 ? Find(w[3]) : null;
                     if (w.Length > 3 && by == null) return "no player " + w[3];
                     p.data.healthHandler.CallTakeDamage(Vector2.down * x, p.transform.position, null, by, true);
                     return null;
                 case "heal":
-                    if (w.Length < 3 || !float.TryParse(w[2], NumberStyles.Float, CultureInfo.InvariantCulture, out x)) return "heal P AMOUNT";
+                    if (!Number(w, 2, out x)) return "heal P AMOUNT";
                     p.data.healthHandler.Heal(x);
                     return null;
                 case "move":
-                    if (w.Length < 4) return "move P X Y";
-                    p.transform.position = new Vector2(Number(w[2]), Number(w[3]));
+                    if (!Number(w, 2, out x) || !Number(w, 3, out y)) return "move P X Y";
+                    p.transform.position = new Vector2(x, y);
                     return null;
                 case "wait":
-                    if (w.Length < 2 || !float.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out x)) return "wait SECONDS";
+                    if (!Number(w, 1, out x)) return "wait SECONDS";
                     Wait(x);
                     return null;
                 case "draw":

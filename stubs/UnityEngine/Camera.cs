@@ -17,7 +17,7 @@ namespace UnityEngine
         {
             get
             {
-                if (cached != null && cached.isActiveAndEnabled && cached.tag == "MainCamera") return cached;
+                if (cached != null && cached.enabled && cached.gameObject.activeInHierarchy && cached.gameObject.tag == "MainCamera") return cached;
                 foreach (var go in Engine.All)
                 {
                     var c = go.tag == "MainCamera" && go.activeInHierarchy ? go.GetComponent<Camera>() : null;

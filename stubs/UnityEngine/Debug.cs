@@ -14,14 +14,7 @@ namespace UnityEngine
 
     public static class Application
     {
-        /// <summary>Raised once when the game quits.</summary>
-        public static event Action quitting;
-
-        public static void Quit()
-        {
-            var q = quitting;
-            quitting = null;
-            q?.Invoke();
-        }
+        /// <summary>Raised when the game quits, which this host never does.</summary>
+        public static event Action quitting { add { } remove { } }
     }
 }

@@ -2,7 +2,6 @@
 // MonoBehaviour and Transform, with Unity's messages found by reflection and a frame loop
 // (Engine.Frame) that the host calls. Nothing is drawn.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -97,7 +96,6 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         public Transform transform { get; }
-        public int layer;
         public string tag = "Untagged";
         public bool activeSelf { get; private set; } = true;
         public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
@@ -163,7 +161,6 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
-        public string tag => gameObject.tag;
 
         internal protected virtual void OnAttach() { }
         /// <summary>Per-frame work of engine components (particles), run before the scripts.</summary>
@@ -178,36 +175,14 @@ namespace UnityEngine
     public class Behaviour : Component
     {
         public bool enabled = true;
-        public bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
     }
 
     public class MonoBehaviour : Behaviour
     {
         internal bool started;
-        readonly List<IEnumerator> routines = new List<IEnumerator>();
-
-        public Coroutine StartCoroutine(IEnumerator routine)
-        {
-            routines.Add(routine);
-            Engine.Step(routine, routines);
-            return new Coroutine();
-        }
-
-        internal void RunCoroutines()
-        {
-            foreach (var r in routines.ToList()) Engine.Step(r, routines);
-        }
     }
 
-    public sealed class Coroutine { }
-
-    public sealed class WaitForSeconds
-    {
-        internal readonly float until;
-        public WaitForSeconds(float seconds) => until = Time.time + seconds;
-    }
-
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         Transform parentT;
         internal readonly List<Transform> children = new List<Transform>();
@@ -220,10 +195,6 @@ namespace UnityEngine
             get => parentT;
             set => SetParent(value, true);
         }
-
-        public int childCount => children.Count;
-        public Transform GetChild(int i) => children[i];
-        public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 
         public Vector3 position
         {
@@ -238,9 +209,6 @@ namespace UnityEngine
         }
 
         public Vector3 lossyScale => parentT == null ? localScale : Vector3.Scale(parentT.lossyScale, localScale);
-        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value.x, value.y, value.z); }
-        public Vector3 right => rotation * Vector3.right;
-        public Vector3 up => rotation * Vector3.up;
 
         static Vector3 Inverse(Vector3 s) => new Vector3(s.x == 0 ? 0 : 1 / s.x, s.y == 0 ? 0 : 1 / s.y, s.z == 0 ? 0 : 1 / s.z);
 
@@ -285,16 +253,6 @@ namespace UnityEngine
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
         }
 
-        internal static void Step(IEnumerator routine, List<IEnumerator> owner)
-        {
-            var wait = routine.Current as WaitForSeconds;
-            if (wait != null && Time.time < wait.until) return;
-            bool more;
-            try { more = routine.MoveNext(); }
-            catch (Exception e) { Debug.LogException(e); more = false; }
-            if (!more) owner.Remove(routine);
-        }
-
         static IEnumerable<MonoBehaviour> Scripts() =>
             Objects.Where(o => o != null && o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>().ToList())
                 .Where(m => m != null && m.enabled).ToList();
@@ -312,7 +270,6 @@ namespace UnityEngine
                 if (!m.started) { m.started = true; Send(m, "Start"); }
                 if (m != null) Send(m, "Update");
             }
-            foreach (var m in Scripts()) m.RunCoroutines();
             foreach (var m in Scripts()) if (m.started) Send(m, "LateUpdate");
             Flush();
         }
@@ -353,6 +310,5 @@ namespace UnityEngine
     {
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
-        public static float fixedDeltaTime = 0.02f;
     }
 }

@@ -32,9 +32,6 @@ namespace UnityEngine
         public ColorOverLifetimeModule colorOverLifetime => new ColorOverLifetimeModule(this);
         public SizeOverLifetimeModule sizeOverLifetime => new SizeOverLifetimeModule(this);
 
-        /// <summary>How many particles are alive.</summary>
-        public int particleCount => particles.Count;
-
         // A new system (or an Instantiate copy) starts empty, with its renderer, and plays on awake.
         internal protected override void OnAttach()
         {
@@ -195,7 +192,7 @@ namespace UnityEngine
         public float lengthScale = 2f;
     }
 
-    public enum ParticleSystemRenderMode { Billboard, Stretch, HorizontalBillboard, VerticalBillboard, Mesh, None }
-    public enum ParticleSystemSimulationSpace { Local, World, Custom }
+    public enum ParticleSystemRenderMode { Billboard, Stretch }
+    public enum ParticleSystemSimulationSpace { Local, World }
     public enum ParticleSystemStopBehavior { StopEmittingAndClear, StopEmitting }
 }

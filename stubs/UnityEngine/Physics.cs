@@ -12,7 +12,7 @@ namespace UnityEngine
         public float distance { get; internal set; }
     }
 
-    public enum ForceMode2D { Force, Impulse }
+    public enum ForceMode2D { Impulse }
 
     public static class Physics2D
     {

@@ -155,7 +155,7 @@ public class HealthHandler : GamePart
     public void CallTakeForce(Vector2 force, ForceMode2D mode = ForceMode2D.Impulse, bool forceIgnoreMass = false, bool ignoreBlock = false, float setFlying = 0f)
     {
         player.push += force / 20f;
-        Debug.Log($"{player} is pushed ({force.x / 100f:0.#}, {force.y / 100f:0.#})");
+        if (force.magnitude >= 5f) Debug.Log($"{player} is pushed ({force.x / 100f:0.#}, {force.y / 100f:0.#})");
     }
 
     private void Die()

@@ -21,7 +21,7 @@ public class CardInfo : MonoBehaviour
 
 public class CardInfoStat
 {
-    public enum SimpleAmount { notAssigned, aLittleBitOf, Some, aLotOf, aHugeAmountOf, slightlyLower, lower, aLotLower, slightlySmaller, smaller }
+    public enum SimpleAmount { notAssigned }
 
     public bool positive;
     public string amount;

@@ -14,7 +14,6 @@ public class WeaponHandler : MonoBehaviour
 public class ObjectsToSpawn
 {
     public GameObject AddToProjectile;
-    public GameObject effect;
     public int numberOfSpawns;
 }
 

@@ -239,7 +239,7 @@ public class Block : GamePart
 
 public class BlockTrigger : MonoBehaviour
 {
-    public enum BlockTriggerType { Default, Echo, ShieldCharge, None }
+    public enum BlockTriggerType { Default }
 }
 
 public class Gravity : MonoBehaviour

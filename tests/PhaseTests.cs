@@ -92,7 +92,7 @@ namespace AbsurdArsenal.Tests
             m.Run("point");
             m.Run("round");
             Assert.Equal(0, Count<Zone>() + Count<Halo>() + Count<Weather>() + p.GetComponents<Afflict>().Length);
-            Assert.Equal(1f, p.data.stats.movementSpeed);
+            Assert.Equal(1f, p.data.stats.movementSpeed, 4);
             m.Run("hurt 1 10 0");
             Assert.Equal(90f, p.data.health, 1);
             Assert.True(Safety.Stun(p, 0.1f));

@@ -12,18 +12,13 @@ namespace UnityEngine
         /// <summary>This stand-in's cameras are all orthographic.</summary>
         public bool orthographic => true;
 
-        /// <summary>The enabled camera tagged MainCamera; made on first use ("Main Camera" at (0, 0, -10)).</summary>
+        /// <summary>The scene's one camera; made on first use ("Main Camera" at (0, 0, -10)).</summary>
         public static Camera main
         {
             get
             {
-                if (cached != null && cached.enabled && cached.gameObject.activeInHierarchy && cached.gameObject.tag == "MainCamera") return cached;
-                foreach (var go in Engine.All)
-                {
-                    var c = go.tag == "MainCamera" && go.activeInHierarchy ? go.GetComponent<Camera>() : null;
-                    if (c != null && c.enabled) return cached = c;
-                }
-                var made = new GameObject("Main Camera") { tag = "MainCamera" };
+                if (cached != null) return cached;
+                var made = new GameObject("Main Camera");
                 made.transform.position = new Vector3(0f, 0f, -10f);
                 return cached = made.AddComponent<Camera>();
             }

@@ -95,34 +95,16 @@ namespace UnityEngine
 
         public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
 
-        static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
-        static Vector3 Cross(Vector3 a, Vector3 b) => new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
-
-        /// <summary>Turns current's direction toward target's by at most maxRadiansDelta (a negative
-        /// value turns away, up to the opposite direction) and moves its length toward target's by at
-        /// most maxMagnitudeDelta.</summary>
+        /// <summary>Turns current's direction toward target's in the x-y plane by at most maxRadiansDelta
+        /// (a negative value turns away, up to the opposite direction) and moves its length toward
+        /// target's by at most maxMagnitudeDelta.</summary>
         public static Vector3 RotateTowards(Vector3 current, Vector3 target, float maxRadiansDelta, float maxMagnitudeDelta)
         {
-            float lc = current.magnitude, lt = target.magnitude;
-            if (lc < 1e-5f || lt < 1e-5f)
-            {
-                Vector3 d = target - current;
-                float m = d.magnitude;
-                return m <= maxMagnitudeDelta || m == 0f ? target : current + d / m * maxMagnitudeDelta;
-            }
-            Vector3 from = current / lc, to = target / lt;
-            float angle = (float)Math.Acos(Mathf.Clamp(Dot(from, to), -1f, 1f));
-            Vector3 axis = Cross(from, to);
-            if (axis.magnitude < 1e-6f)
-            {
-                // Parallel or opposite: any axis at right angles to from will do.
-                axis = Cross(from, Math.Abs(from.x) < 0.9f ? right : up);
-            }
-            axis = axis.normalized;
-            float turn = Mathf.Clamp(maxRadiansDelta, angle - Mathf.PI, angle);
-            Vector3 dir = from * (float)Math.Cos(turn) + Cross(axis, from) * (float)Math.Sin(turn);
-            float len = lc + Mathf.Clamp(lt - lc, -maxMagnitudeDelta, maxMagnitudeDelta);
-            return dir * len;
+            float from = (float)Math.Atan2(current.y, current.x);
+            float angle = Mathf.Repeat((float)Math.Atan2(target.y, target.x) - from + Mathf.PI, 2f * Mathf.PI) - Mathf.PI;
+            float turn = Math.Sign(angle) * Mathf.Clamp(maxRadiansDelta, Math.Abs(angle) - Mathf.PI, Math.Abs(angle));
+            float len = current.magnitude + Mathf.Clamp(target.magnitude - current.magnitude, -maxMagnitudeDelta, maxMagnitudeDelta);
+            return new Vector3((float)Math.Cos(from + turn) * len, (float)Math.Sin(from + turn) * len, 0f);
         }
 
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);

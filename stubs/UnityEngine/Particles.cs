@@ -94,18 +94,7 @@ namespace UnityEngine
             public int maxParticles { get => ps.maxParticles; set => ps.maxParticles = value; }
             public MinMaxCurve gravityModifier { get => ps.gravityModifier; set => ps.gravityModifier = value; }
             public MinMaxCurve startSpeed { get => ps.startSpeed; set => ps.startSpeed = value; }
-
-            /// <summary>Can only change while the system is stopped and empty, as in Unity.</summary>
-            public float duration
-            {
-                get => ps.duration;
-                set
-                {
-                    if (ps.playing || ps.particles.Count > 0)
-                        Debug.LogError("Setting the duration while system is still playing is not supported. Please wait until the system has stopped and all particles have expired or call Stop with ParticleSystemStopBehavior.StopEmittingAndClear to stop and clear the system");
-                    else ps.duration = value;
-                }
-            }
+            public float duration { get => ps.duration; set => ps.duration = value; }
         }
 
         public struct EmissionModule

@@ -24,7 +24,7 @@ namespace AbsurdArsenal.Tests
         {
             var m = Rig.Fresh();
             using var probe = Rig.Pick(m, When.Kill);
-            m.Run("hurt 1 20 0");
+            m.Run("hurt 1 60 0");
             Assert.Equal(0, probe.Count);
             m.Run("hurt 1 1000 0");
             Assert.Equal(1, probe.Count);

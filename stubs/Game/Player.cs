@@ -139,15 +139,12 @@ public class HealthHandler : GamePart
         float amount = damage.magnitude;
         bool self = damagingPlayer == player;
         data.lastSourceOfDamage = damagingPlayer;
+        if (damagingPlayer != null) damagingPlayer.data.stats.DealtDamage(damage, self, player);
         data.health -= amount;
         if (!lethal) data.health = Mathf.Max(data.health, 1f);
         Debug.Log($"{player} takes {amount:0.#} damage{(damagingPlayer != null && !self ? " from " + damagingPlayer : self ? " from themselves" : "")} ({Mathf.Max(0f, data.health):0.#}/{data.maxHealth:0.#})");
-        if (damagingPlayer != null)
-        {
-            damagingPlayer.data.stats.DealtDamage(damage, self, player);
-            if (!self && damagingPlayer.data.stats.lifeSteal > 0f)
-                damagingPlayer.data.healthHandler.Heal(amount * damagingPlayer.data.stats.lifeSteal);
-        }
+        if (damagingPlayer != null && !self && damagingPlayer.data.stats.lifeSteal > 0f)
+            damagingPlayer.data.healthHandler.Heal(amount * damagingPlayer.data.stats.lifeSteal);
         data.stats.WasDealtDamageAction?.Invoke(damage, self);
         if (data.health <= 0f && !data.dead) Die();
     }

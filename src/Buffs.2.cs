@@ -41,9 +41,11 @@ namespace AbsurdArsenal
         public static void UndoAll()
         {
             // Every pending undo runs here whether or not its time is up, so all increases are
-            // reverted together.
-            foreach (var e in Active) Run(e);
+            // reverted together. The list is emptied first, so an undo that adds a new buff
+            // leaves that one pending.
+            var all = Active.ToArray();
             Active.Clear();
+            foreach (var e in all) Run(e);
         }
 
         private static void Run(Entry e)

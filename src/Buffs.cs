@@ -46,8 +46,10 @@ namespace AbsurdArsenal
         /// <summary>Undo everything immediately — round-scoped stats shouldn't outlive the round.</summary>
         public static void UndoAll()
         {
-            foreach (var e in Active) Run(e);
+            // Emptied before the undos run, so one that adds a buff leaves that buff pending.
+            var all = Active.ToArray();
             Active.Clear();
+            foreach (var e in all) Run(e);
         }
 
         private static void Run(Entry e)

@@ -89,10 +89,14 @@ namespace AbsurdArsenal.Tests
             Safety.Stun(p, 0.1f);
             Halo.Attach(p, Color.red, 5f, 1.4f, 4, true, 3f);
             Zone.Spawn(m.P(0), Vector2.zero, 2f, 5f, 0.5f, Color.red);
+            float n = 1f;
+            Buffs.Add(9999f, () => n *= 2f, () => { n /= 2f; Buffs.Add(9999f, () => { }, () => { }); });
+            Buffs.Add(9999f, () => n *= 3f, () => n /= 3f);
             m.Run("point");
             m.Run("round");
             Assert.Equal(0, Count<Zone>() + Count<Halo>() + Count<Weather>() + p.GetComponents<Afflict>().Length);
             Assert.Equal(1f, p.data.stats.movementSpeed, 4);
+            Assert.Equal(1f, n);
             m.Run("hurt 1 10 0");
             Assert.Equal(90f, p.data.health, 1);
             Assert.True(Safety.Stun(p, 0.1f));

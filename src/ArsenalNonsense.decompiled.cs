@@ -199,7 +199,7 @@ namespace AbsurdArsenal
             });
             New("Spin The Bottle", "Block: the bottle spins. Swap with someone. Awkward. Then a kiss (heal).", (CardInfo.Rarity)1, (CardThemeColor.CardThemeColorType)8).OnBlock(new Act[2]
             {
-                Do.Shuffle,
+                Do.Swap,
                 Do.Heal(15.0)
             }).Cd(4.0);
             New("Everybody Clap", "Every 10s: confetti, applause, and the clap stuns everyone near you.", (CardInfo.Rarity)0, (CardThemeColor.CardThemeColorType)8).Every(10.0, new Act[4]

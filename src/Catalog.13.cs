@@ -287,16 +287,14 @@ public static partial class Catalog
         New("Double Or Nothing", "Hits gamble: they detonate for double, or you stun yourself. Feeling lucky?", rarity: CardInfo.Rarity.Uncommon, color: CardThemeColor.CardThemeColorType.FirepowerYellow)
             .OnHit(0.4, Do.OneOf(Do.Boom(40, 4), Do.StunSelf(0.5))).Cd(2);
 
-        // The flavour names five outcomes but OneOf lists six, with Fireworks as the extra one.
-        // Every entry added lowers the odds of the others.
         New("Slot Machine", "Block pulls the lever: meteor, heal, black hole, laser, or a punch in the face.", rarity: CardInfo.Rarity.Rare, color: CardThemeColor.CardThemeColorType.FirepowerYellow)
-            .OnBlock(Do.OneOf(Do.Meteor(50, 5), Do.Heal(40), Do.BlackHole(30, 7, 3), Do.Laser(45), Do.HurtSelf(15), Do.Fireworks(6, 12)))
+            .OnBlock(Do.OneOf(Do.Meteor(50, 5), Do.Heal(40), Do.BlackHole(30, 7, 3), Do.Laser(45), Do.HurtSelf(15)))
             .Cd(3);
 
-        // SayAny is a separate entry from the OneOf, so the message it shows is chosen apart from
-        // the buff, and "heads" does not have to match the rampage.
+        // Each side's message is combined with its own buff, so "heads" always comes with the
+        // rampage.
         New("Coin Flip", "Each battle starts with heads: 8s rampage. Tails: 8s of mud legs.", rarity: CardInfo.Rarity.Common, color: CardThemeColor.CardThemeColorType.FirepowerYellow)
-            .OnStart(Do.OneOf(Do.BuffDmg(1.8, 8), Do.BuffMove(0.6, 8)), Do.SayAny("heads", "tails"));
+            .OnStart(Do.OneOf(Do.Combo(Do.BuffDmg(1.8, 8), Do.Say("heads")), Do.Combo(Do.BuffMove(0.6, 8), Do.Say("tails"))));
 
         // Five equal entries mean that, with an even pick, the self-hurt comes up 1 time in 5.
         New("Loot Box", "Every 10s a mystery crate: turret, saws, shield heal, or a live grenade.", rarity: CardInfo.Rarity.Uncommon, color: CardThemeColor.CardThemeColorType.MagicPink)
@@ -496,6 +494,6 @@ public static partial class Catalog
             .FoeJump(0.95);
 
         New("Annoying Little Brother", "Every 4s: a shove, a poke, and he takes 1 HP. Mom!", rarity: CardInfo.Rarity.Common, color: CardThemeColor.CardThemeColorType.MagicPink)
-            .Every(4, Do.Push(14, 8), Do.Leech(4));
+            .Every(4, Do.Push(14, 8), Do.Leech(1));
     }
 }

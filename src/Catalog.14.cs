@@ -65,7 +65,7 @@ namespace AbsurdArsenal
             New("Seagull Stole My Chips", "Enemy damage down. Every 10s, steal 10 HP from the nearest.", C, Wht)
                 .FoeDmg(0.93).Every(10, Do.Leech(10));
             New("Bird Poop", "Bullets fall straight down. Splat: toxic puddle on impact.", C, Wht)
-                .BGrav(5).Dmg(1.3).OnHit(Do.Puddle(0.3, 5, 3, 3, Shapes.Heal)).Cd(1);
+                .BGrav(5).Dmg(1.3).OnHit(Do.Puddle(0.3, 5, 3, 3, Shapes.Toxic)).Cd(1);
             New("Pigeon Mafia", "Enemies lose jump. Every 12s the family pays someone a visit.", U, Cld)
                 .FoeJump(0.85).Every(12, Do.Airstrike(3, 20), Do.Say("you didn't see nothin"));
             New("Pigeon With One Foot", "Still out here. Regen, and landings are a little wobbly (hop).", C, Cld)

@@ -220,10 +220,9 @@ public static partial class Catalog
         New("Crab Rave", "Sideways speed and every landing throws a sideways shockwave party.",
             CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.FirepowerYellow)
             .Move(1.3).OnLand(Do.Push(15, 5), Do.Confetti(4)).Cd(1.5);
-        // The description says "2 mines", but only one Mine call is made.
         New("Possum Mode", "Below 25% HP: play dead, heal 70%, and 2 mines appear.",
             CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.NatureBrown)
-            .OnLow(0.25, Do.StunSelf(0.6), Do.HealPct(0.7), Do.Mine(40, 4));
+            .OnLow(0.25, Do.StunSelf(0.6), Do.HealPct(0.7), Do.Mine(40, 4), Do.Mine(40, 4));
         New("Capybara Calm", "Nothing bothers you. A healing hot spring follows you everywhere.",
             CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.NatureBrown)
             .Regen(4).Hp(1.2)

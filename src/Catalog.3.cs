@@ -137,7 +137,7 @@ namespace AbsurdArsenal {
         // amount, as Bread's Heal(30) is its "heals 30". By the same reading, HealPct(1) on
         // Vorgath is a full heal.
         New("Possum Mode", "Below 25% HP: play dead, heal 70%, and 2 mines appear.", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.NatureBrown)
-            .OnLow(0.25, Do.StunSelf(0.6), Do.HealPct(0.7), Do.Mine(40, 4));
+            .OnLow(0.25, Do.StunSelf(0.6), Do.HealPct(0.7), Do.Mine(40, 4), Do.Mine(40, 4));
         New("Capybara Calm", "Nothing bothers you. A healing hot spring follows you everywhere.", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.NatureBrown)
             .Regen(4).Hp(1.2).Every(8, Do.Mend(8, 4));
         New("Tiny Hat", "Does nothing except make you feel fantastic. Kills: you tip the hat.", CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.MagicPink)

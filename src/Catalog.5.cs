@@ -26,7 +26,7 @@ namespace AbsurdArsenal
             New("IKEA Instructions", "Bullets assembled wrong: they bounce, spiral, and hit hard.", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.FirepowerYellow)
                 .RandomBounces(3).Spiral(300, 1.5).Dmg(1.25);
             New("One Screw Left Over", "It's fine. Every 15s something falls off and explodes.", CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.TechWhite)
-                .Every(15, 0.5, Do.StunSelf(0.3), Do.Nova(20, 5)).Hp(1.35);
+                .Every(15, Do.StunSelf(0.3), Do.Nova(20, 5)).Hp(1.35);
             New("Roomba Rebellion", "Every 6s a Roomba-turret deploys and starts cleaning (zapping).", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.TechWhite)
                 .Every(6, Do.Turret(6, 4), Do.Push(15, 5));
             // FoeAmmo(-1) is the "lose ammo" in the description. Package Stolen uses -2 for the

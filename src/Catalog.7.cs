@@ -81,7 +81,7 @@ namespace AbsurdArsenal
             // Shuffle and Swap are passed without parentheses, so they take no settings. Every
             // other action in this list is built by a call with arguments.
             New("Musical Chairs", "Every 15s the music stops: everyone trades places and is stunned.", CardInfo.Rarity.Rare, CardThemeColor.CardThemeColorType.MagicPink).Every(15, Do.Shuffle, Do.Stun(0.4, 99), Do.Say("the music stopped"));
-            New("Spin The Bottle", "Block: the bottle spins. Swap with someone. Awkward. Then a kiss (heal).", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.MagicPink).OnBlock(Do.Shuffle, Do.Heal(15)).Cd(4);
+            New("Spin The Bottle", "Block: the bottle spins. Swap with someone. Awkward. Then a kiss (heal).", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.MagicPink).OnBlock(Do.Swap, Do.Heal(15)).Cd(4);
             New("Everybody Clap", "Every 10s: confetti, applause, and the clap stuns everyone near you.", CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.MagicPink).Every(10, Do.Confetti(14), Do.Heal(8), Do.Stun(0.3, 8), Do.Say("*clap*"));
             // Each popup string contains a single '|' that splits it into two parts; keep exactly
             // one per message.

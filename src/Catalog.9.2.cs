@@ -35,11 +35,9 @@ namespace AbsurdArsenal
                 CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.DestructiveRed)
                 .RandomBounces(3).Spiral(300, 1.5).Dmg(1.25);
 
-            // This is the three-argument Every form. The 0.5 sits between the period and the
-            // effects, in the same slot that Oven Left On uses for its stated "50% chance".
             New("One Screw Left Over", "It's fine. Every 15s something falls off and explodes.",
                 CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.TechWhite)
-                .Every(15, 0.5, Do.StunSelf(0.3), Do.Nova(20, 5)).Hp(1.35);
+                .Every(15, Do.StunSelf(0.3), Do.Nova(20, 5)).Hp(1.35);
 
             // Both effects share one 6-second timer, so the turret and the push always fire
             // together.

@@ -24,11 +24,11 @@ namespace AbsurdArsenal
             New("Double Or Nothing", "Hits gamble: they detonate for double, or you stun yourself. Feeling lucky?", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.FirepowerYellow)
                 .OnHit(0.4, Do.OneOf(Do.Boom(40, 4), Do.StunSelf(0.5))).Cd(2);
             New("Slot Machine", "Block pulls the lever: meteor, heal, black hole, laser, or a punch in the face.", CardInfo.Rarity.Rare, CardThemeColor.CardThemeColorType.FirepowerYellow)
-                .OnBlock(Do.OneOf(Do.Meteor(50, 5), Do.Heal(40), Do.BlackHole(30, 7, 3), Do.Laser(45), Do.HurtSelf(15), Do.Fireworks(6, 12))).Cd(3);
-            // The second number of BuffDmg and BuffMove is the "8s" of the description. SayAny is
-            // a separate action, and nothing in this chain passes the OneOf result to it.
+                .OnBlock(Do.OneOf(Do.Meteor(50, 5), Do.Heal(40), Do.BlackHole(30, 7, 3), Do.Laser(45), Do.HurtSelf(15))).Cd(3);
+            // The second number of BuffDmg and BuffMove is the "8s" of the description. Each side's
+            // message is combined with its own buff, so the call matches the outcome.
             New("Coin Flip", "Each battle starts with heads: 8s rampage. Tails: 8s of mud legs.", CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.FirepowerYellow)
-                .OnStart(Do.OneOf(Do.BuffDmg(1.8, 8), Do.BuffMove(0.6, 8)), Do.SayAny("heads", "tails"));
+                .OnStart(Do.OneOf(Do.Combo(Do.BuffDmg(1.8, 8), Do.Say("heads")), Do.Combo(Do.BuffMove(0.6, 8), Do.Say("tails"))));
             New("Loot Box", "Every 10s a mystery crate: turret, saws, shield heal, or a live grenade.", CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.MagicPink)
                 .Every(10, Do.OneOf(Do.Turret(10, 5), Do.SawBlades(3, 12, 4), Do.Heal(30), Do.Nova(25, 4), Do.HurtSelf(10)));
             // FoeDmg(0.9) is the "10% less" in the description. It is a factor, so 100 damage
@@ -159,7 +159,7 @@ namespace AbsurdArsenal
             New("Backseat Gamer", "Every 10s you shout advice. The nearest enemy slows down to listen.", CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.TechWhite)
                 .Every(10, Do.SlowT(0.6, 3), Do.SayAny("just dodge", "why didn't you block", "you're so bad")).FoeJump(0.95);
             New("Annoying Little Brother", "Every 4s: a shove, a poke, and he takes 1 HP. Mom!", CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.MagicPink)
-                .Every(4, Do.Push(14, 8), Do.Leech(4));
+                .Every(4, Do.Push(14, 8), Do.Leech(1));
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using System.Linq;
+using UnityEngine;
 using Xunit;
 
 namespace AbsurdArsenal.Tests
@@ -82,6 +84,15 @@ namespace AbsurdArsenal.Tests
             m.Run("heal 0 5");
             m.Run("hurt 0 5");
             Assert.Equal(2, probe.Count);
+        }
+
+        [Fact]
+        public void PossumModesLowRulePlantsTheTwoMinesItsTextPromises()
+        {
+            var m = Rig.Fresh();
+            m.Run("pick 0 Possum Mode");
+            m.Run("hurt 0 80 1");
+            Assert.Equal(2, Engine.All.Count(o => o.GetComponent<Zone>() is Zone z && z.Radius == 0.7f));
         }
 
         [Fact]

@@ -24,9 +24,9 @@ namespace AbsurdArsenal
             // Registration runs only when the catalog size matches the slot count exactly; on a
             // mismatch nothing is patched, registered or hooked, so the mod stays inert instead of
             // assigning cards to the wrong slots.
-            if (Catalog.All.Count != 1083)
+            if (Catalog.All.Count != Slots.Count)
             {
-                Logger.LogError("Catalog has " + Catalog.All.Count + " cards but " + 1083 + " slots. Re-run tools/gen_slots.py.");
+                Logger.LogError("Catalog has " + Catalog.All.Count + " cards but " + Slots.Count + " slots. Re-run tools/gen_slots.py.");
                 return;
             }
 

@@ -27,9 +27,9 @@ namespace AbsurdArsenal
                 new string[0]);
             // The card count must exactly equal the slot count. On a mismatch, nothing is patched,
             // no cards are registered and no hooks are added, so the mod stays inert.
-            if (Catalog.All.Count != 1193)
+            if (Catalog.All.Count != Slots.Count)
             {
-                Logger.LogError($"Catalog has {Catalog.All.Count} cards but {1193} slots. Re-run tools/gen_slots.py.");
+                Logger.LogError($"Catalog has {Catalog.All.Count} cards but {Slots.Count} slots. Re-run tools/gen_slots.py.");
                 return;
             }
             new Harmony(ModId).PatchAll();

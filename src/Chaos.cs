@@ -171,7 +171,7 @@ namespace AbsurdArsenal
                 // up is used instead.
                 if (away == Vector2.zero) away = Vector2.up;
                 // Example: with maxHealth 30 the cap is 18, so a 22-damage hit deals 18.
-                var d = Mathf.Min(dmg, p.data.maxHealth * 0.6f);   // chaos never downs alone
+                var d = Mathf.Min(dmg, p.data.maxHealth * Safety.MaxHitShare);   // chaos never downs alone
                 p.data.healthHandler.CallTakeDamage(away * d, p.transform.position, null, null, true);
                 if (push > 0f) Do.Shove(p, away * push);
             }

@@ -359,7 +359,7 @@ namespace AbsurdArsenal
         public static Act StunSelf(double seconds)
         {
             // The self-stun is capped at 1.2s. The stars outlast it by 0.2s.
-            return delegate (Ctx c) { c.D.stunHandler.AddStun(Mathf.Min((float)seconds, 1.2f)); StunStars(c.P, Mathf.Min((float)seconds, 1.2f) + 0.2f); };
+            return delegate (Ctx c) { c.D.stunHandler.AddStun(Mathf.Min((float)seconds, Safety.MaxStun)); StunStars(c.P, Mathf.Min((float)seconds, Safety.MaxStun) + 0.2f); };
         }
 
         // Shockwave: a radial burst of damage.
@@ -419,7 +419,7 @@ namespace AbsurdArsenal
                 Ring.Spawn(c.Pos, (float)radius, Color.yellow);
                 Fx.Stars(c.Pos, (float)radius, Color.yellow);
                 foreach (Player p in Foes(c, (float)radius))
-                    if (Safety.Stun(p, (float)seconds)) StunStars(p, Mathf.Min((float)seconds, 1.2f) + 0.2f);
+                    if (Safety.Stun(p, (float)seconds)) StunStars(p, Mathf.Min((float)seconds, Safety.MaxStun) + 0.2f);
             };
         }
 
@@ -431,7 +431,7 @@ namespace AbsurdArsenal
                 Ring.Spawn(c.Pos, (float)radius, new Color(0.8f, 0.3f, 0.8f));
                 Fx.Stars(c.Pos, (float)radius, new Color(0.8f, 0.3f, 0.8f));
                 foreach (Player p in Foes(c, (float)radius))
-                    if (Safety.Silence(p, (float)seconds)) Runes(p, Mathf.Min((float)seconds, 2f));
+                    if (Safety.Silence(p, (float)seconds)) Runes(p, Mathf.Min((float)seconds, Safety.MaxSilence));
             };
         }
 
@@ -498,7 +498,7 @@ namespace AbsurdArsenal
                 Gun g = c.G; Halo.Attach(c.P, Color.yellow, (float)s, 1.4f, 3, false, 3f);
                 Fx.Burst(c.Pos, 10, 6f, Color.yellow, 0.35f, 0.25f);
                 // Refused when the result would drop below 0.025. For example, 0.04 * 0.5 = 0.02.
-                if (m < 1f && g.attackSpeed * (float)m < 0.025f) return; // already hose-level
+                if (m < 1f && g.attackSpeed * (float)m < Safety.MinAttackSpeed) return; // already hose-level
                 Buffs.Add((float)s, delegate { g.attackSpeed *= (float)m; }, delegate { g.attackSpeed /= (float)m; });
             };
         }
@@ -510,7 +510,7 @@ namespace AbsurdArsenal
                 CharacterStatModifiers st = c.S; Halo.Attach(c.P, Color.cyan, (float)s, 1.4f, 0, false, 3f);
                 Fx.Burst(c.Pos, 10, 6f, Color.cyan, 0.35f, 0.25f);
                 // Move speed above 3.5 is refused.
-                if (m > 1f && st.movementSpeed * (float)m > 3.5f) return;
+                if (m > 1f && st.movementSpeed * (float)m > Safety.MaxMove) return;
                 Buffs.Add((float)s, delegate { st.movementSpeed *= (float)m; }, delegate { st.movementSpeed /= (float)m; });
             };
         }
@@ -797,7 +797,7 @@ namespace AbsurdArsenal
             // 40 becomes 80, and against a 100-max-health victim it is cut to 60.
             amount *= Power;
             // Uncapped hits (Execute) skip this, so they can exceed 60% of max health.
-            if (!uncapped) amount = Mathf.Min(amount, victim.data.maxHealth * 0.6f);
+            if (!uncapped) amount = Mathf.Min(amount, victim.data.maxHealth * Safety.MaxHitShare);
             Number(victim.transform.position, amount, Fx.T(new Color(1f, 0.85f, 0.3f)));
             // With no source point the push goes straight up. Otherwise it points from `from`
             // toward the victim.
@@ -831,7 +831,7 @@ namespace AbsurdArsenal
             // The given radius is widened by a quarter before use. A radius of 4 reaches 5, and
             // the same widened value drives the push. With push 1 that is a shove of 10 along the
             // outward direction, which Kick turns into 1000.
-            radius *= 1.25f;
+            radius *= Tuning.BlastSize;
             Ring.Spawn(at, radius, color);
             Fx.Explosion(at, radius, color);
             // Ring and explosion show on every client. Only the caster's own client goes on to
@@ -951,8 +951,8 @@ namespace AbsurdArsenal
                 if (!Alive(c.T)) return;
                 CharacterStatModifiers cs = c.T.data.stats;
                 float f = (float)m;
-                if (f > 1f && cs.sizeMultiplier * f > 3.5f) return;
-                if (f < 1f && cs.sizeMultiplier * f < 0.35f) return;
+                if (f > 1f && cs.sizeMultiplier * f > Safety.MaxSize) return;
+                if (f < 1f && cs.sizeMultiplier * f < Safety.MinSize) return;
                 Ring.Spawn(c.T.transform.position, 2.2f, Color.magenta, true);
                 StatusRing(c.T, Color.magenta, (float)s, 8);
                 Buffs.Add((float)s, delegate { cs.sizeMultiplier *= f; Body.Refresh(cs); }, delegate { cs.sizeMultiplier /= f; Body.Refresh(cs); });
@@ -996,7 +996,7 @@ namespace AbsurdArsenal
                 StatusRing(c.T, new Color(0.3f, 0.5f, 0.3f), (float)s, 3);
                 CharacterStatModifiers mine = c.S, theirs = c.T.data.stats;
                 float f = (float)m;
-                if (mine.movementSpeed * f > 3.5f) return;
+                if (mine.movementSpeed * f > Safety.MaxMove) return;
                 Buffs.Add((float)s, delegate { mine.movementSpeed *= f; theirs.movementSpeed /= f; }, delegate { mine.movementSpeed /= f; theirs.movementSpeed *= f; });
             };
         }
@@ -1378,8 +1378,8 @@ namespace AbsurdArsenal
                 float f = (float)m;
                 // Size is kept within 0.35 to 3.5 times. A change that would cross either bound is
                 // refused outright, not clamped.
-                if (f > 1f && cs.sizeMultiplier * f > 3.5f) return;
-                if (f < 1f && cs.sizeMultiplier * f < 0.35f) return;
+                if (f > 1f && cs.sizeMultiplier * f > Safety.MaxSize) return;
+                if (f < 1f && cs.sizeMultiplier * f < Safety.MinSize) return;
                 Fx.Poof(c.Pos, f > 1f ? new Color(1f, 0.5f, 0.8f) : new Color(0.6f, 0.9f, 1f));
                 // The halo's radius scales with the size factor.
                 Halo.Attach(c.P, f > 1f ? new Color(1f, 0.5f, 0.8f) : new Color(0.6f, 0.9f, 1f), (float)s, 1.5f * f, 8, true, 2f);
@@ -1816,7 +1816,7 @@ namespace AbsurdArsenal
             Camera cam = Camera.main;
             if (cam == null || PlayerManager.instance == null) return;
             // Ordering by playerID keeps the order of random draws the same on every client.
-            foreach (Player foe in PlayerManager.instance.players.Where(p => p != null && p.teamID != c.P.teamID && Alive(p) && Vector2.Distance(p.transform.position, c.Pos) <= 14f).OrderBy(p => p.playerID).ToList())
+            foreach (Player foe in PlayerManager.instance.players.Where(p => p != null && p.teamID != c.P.teamID && Alive(p) && Vector2.Distance(p.transform.position, c.Pos) <= Safety.MaxRadius).OrderBy(p => p.playerID).ToList())
             {
                 // Up to 12 random on-screen spots are tried. A foe with no clear spot stays put.
                 for (int i = 0; i < 12; i++)

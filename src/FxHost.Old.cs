@@ -250,7 +250,7 @@ namespace AbsurdArsenal
         protected override CardInfo.Rarity GetRarity() => Def.Rarity;
         protected override GameObject GetCardArt() => null;
         protected override CardThemeColor.CardThemeColorType GetTheme() => Def.Theme;
-        public override string GetModName() => "ARSNL";
+        public override string GetModName() => AbsurdArsenalPlugin.ModInitials;
 
         public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats,
             CharacterStatModifiers statModifiers, Block block)

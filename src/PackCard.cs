@@ -19,7 +19,7 @@ namespace AbsurdArsenal
         protected override CardInfo.Rarity GetRarity() => Def.Rarity;
         protected override UnityEngine.GameObject GetCardArt() => null;
         protected override CardThemeColor.CardThemeColorType GetTheme() => Def.Theme;
-        public override string GetModName() => "ARSNL";
+        public override string GetModName() => AbsurdArsenalPlugin.ModInitials;
 
         public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats,
                                        CharacterStatModifiers statModifiers, Block block)

@@ -76,9 +76,7 @@ namespace AbsurdArsenal
         private static void Warn(Ctx c, Vector2 at, float radius, float delay, Color color, Action then)
         {
             var z = Zone.Spawn(c.P, at, radius, delay, 0f, color);
-            // The delay is captured separately so the lerp keeps its full duration.
-            float total = delay;
-            z.Frame = z2 => z2.Radius = Mathf.Lerp(radius * 1.6f, radius, z2.Age / total);
+            z.Frame = z2 => z2.Radius = Mathf.Lerp(radius * 1.6f, radius, z2.Age / delay);
             z.OnEnd = z2 => then();
         }
 
@@ -153,7 +151,7 @@ namespace AbsurdArsenal
         {
             if (!Alive(c.T)) return;
             var st = c.T.data.stats; var x = (float)m;
-            Ring.Spawn((Vector2)c.T.transform.position, 2.2f, Color.magenta);
+            Ring.Spawn(c.T.transform.position, 2.2f, Color.magenta);
             // Body.Refresh runs after each change to the size multiplier, so the body picks up the
             // new size both when the effect starts and when it ends.
             Buffs.Add((float)s, () => { st.sizeMultiplier *= x; Body.Refresh(st); }, () => { st.sizeMultiplier /= x; Body.Refresh(st); });
@@ -163,7 +161,7 @@ namespace AbsurdArsenal
         {
             if (!Alive(c.T)) return;
             var g = c.T.data.weaponHandler.gun; var x = (float)m;
-            Ring.Spawn((Vector2)c.T.transform.position, 2.2f, Shapes.Void);
+            Ring.Spawn(c.T.transform.position, 2.2f, Shapes.Void);
             // The gun reference is captured now, so the effect undoes itself on the same gun even
             // if the target changes later.
             Buffs.Add((float)s, () => g.damage *= x, () => g.damage /= x);
@@ -173,7 +171,7 @@ namespace AbsurdArsenal
         {
             if (!Alive(c.T)) return;
             var st = c.T.data.stats; var x = (float)m;
-            Ring.Spawn((Vector2)c.T.transform.position, 2.2f, Shapes.Ice);
+            Ring.Spawn(c.T.transform.position, 2.2f, Shapes.Ice);
             Buffs.Add((float)s, () => st.movementSpeed *= x, () => st.movementSpeed /= x);
         };
 
@@ -340,7 +338,7 @@ namespace AbsurdArsenal
             // Only foes within 50 units of the caster are checked, which covers the 45-unit beam
             // plus its 1.2 offset. Anyone within 1.6 of the beam line is hit.
             foreach (var t in FoesNear(c.P.teamID, c.Pos, 50f))
-                if (SegmentDistance((Vector2)t.transform.position, from, to) < 1.6f) Hurt(t, (float)dmg, c.P, c.Pos);
+                if (SegmentDistance(t.transform.position, from, to) < 1.6f) Hurt(t, (float)dmg, c.P, c.Pos);
         };
 
         // ---- volumes ----------------------------------------------------------

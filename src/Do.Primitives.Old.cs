@@ -48,14 +48,14 @@ namespace AbsurdArsenal
         /// </summary>
         private static void FieldAt(Player src, Vector2 at, float radius, float seconds, float dps, float slow, Color color)
         {
-            Zone.Spawn(src, at, radius, seconds, 0.5f, color).Tick = z2 =>
+            Zone.Spawn(src, at, radius, seconds, 0.5f, color).Tick = z =>
             {
-                foreach (var t in FoesNear(z2.Team, z2.Pos, radius))
+                foreach (var t in FoesNear(z.Team, z.Pos, radius))
                 {
                     if (slow > 0f && t.data.view.IsMine) t.data.stats.RPCA_AddSlow(slow);
                     // The tick interval is 0.5s, so halving dps per tick gives the stated damage
                     // per second.
-                    if (z2.Mine && dps > 0f) Hurt(t, dps * 0.5f, z2.Owner, z2.Pos);
+                    if (z.Mine && dps > 0f) Hurt(t, dps * 0.5f, z.Owner, z.Pos);
                 }
             };
         }
@@ -148,8 +148,7 @@ namespace AbsurdArsenal
                     var hit = new HashSet<Player>();
                     var from = at;
                     float dm = a;
-                    // The ring uses Power (1.5) as its radius.
-                    Ring.Spawn(at, Power, Shapes.Volt);
+                    Ring.Spawn(at, 1.5f, Shapes.Volt);
                     // b is cut down to a whole number of jumps, so b = 3.9 gives three targets.
                     for (int k = 0; k < (int)b; k++)
                     {
@@ -220,7 +219,7 @@ namespace AbsurdArsenal
 
         /// <summary>
         /// A spot counts as clear only if it is inside the inner part of the screen (6% margin left
-        /// and right, 8% bottom, 6% top) and nothing overlaps a circle of radius Power there. With
+        /// and right, 8% bottom, 6% top) and nothing overlaps a circle of radius 1.5 there. With
         /// no main camera, only the overlap test applies.
         /// </summary>
         private static bool IsClear(Vector2 pos)
@@ -231,8 +230,7 @@ namespace AbsurdArsenal
                 var vp = cam.WorldToViewportPoint(pos);
                 if (vp.x < 0.06f || vp.x > 0.94f || vp.y < 0.08f || vp.y > 0.94f) return false;
             }
-            // Power is used here as the clearance radius of 1.5, not as a damage scale.
-            return Physics2D.OverlapCircle(pos, Power) == null;
+            return Physics2D.OverlapCircle(pos, 1.5f) == null;
         }
 
         /// <summary>
@@ -376,8 +374,8 @@ namespace AbsurdArsenal
         /// nothing else has reset the stat in between. A factor of 0 cannot be divided back.
         /// </summary>
         public static Act BuffRate(double m, double s) => c => { var g = c.G; var x = (float)m; Buffs.Add((float)s, () => g.attackSpeed *= x, () => g.attackSpeed /= x); };
-        public static Act BuffMove(double m, double s) => c => { var g = c.S; var x = (float)m; Buffs.Add((float)s, () => g.movementSpeed *= x, () => g.movementSpeed /= x); };
-        public static Act BuffJump(double m, double s) => c => { var g = c.S; var x = (float)m; Buffs.Add((float)s, () => g.jump *= x, () => g.jump /= x); };
+        public static Act BuffMove(double m, double s) => c => { var st = c.S; var x = (float)m; Buffs.Add((float)s, () => st.movementSpeed *= x, () => st.movementSpeed /= x); };
+        public static Act BuffJump(double m, double s) => c => { var st = c.S; var x = (float)m; Buffs.Add((float)s, () => st.jump *= x, () => st.jump /= x); };
         public static Act BuffGrav(double m, double s) => c => { var g = c.Gr; var x = (float)m; Buffs.Add((float)s, () => g.gravityForce *= x, () => g.gravityForce /= x); };
         /// <summary>
         /// Bullet size is additive rather than multiplied, so a is added and later subtracted.

@@ -250,17 +250,15 @@ namespace AbsurdArsenal
         public static Act Fireball(double dmg) => c =>
         {
             var src = c.P; var mine = c.Mine; float d = (float)dmg;
-            // The orb spawns Power units (1.5) ahead of the caster, so it does not touch them on
-            // launch.
-            Orb(src, c.Pos + Aim(c) * Power, Aim(c), 26f, 0.8f, 2f, Shapes.Fire, 0f,
+            // The orb spawns 1.5 units ahead of the caster, so it does not touch them on launch.
+            Orb(src, c.Pos + Aim(c) * 1.5f, Aim(c), 26f, 0.8f, 2f, Shapes.Fire, 0f,
                 at => { Blast(src, mine, at, d, 4.5f, Shapes.Fire); FieldAt(src, at, 3.5f, 3f, d * 0.3f, 0f, Shapes.Fire); });
         };
 
         public static Act IceLance(double stun) => c =>
         {
             var src = c.P; float s = (float)stun;
-            // Here Power is used as the lifetime, 1.5s.
-            Orb(src, c.Pos + Aim(c) * Power, Aim(c), 45f, 0.45f, Power, Shapes.Ice, 0f,
+            Orb(src, c.Pos + Aim(c) * 1.5f, Aim(c), 45f, 0.45f, 1.5f, Shapes.Ice, 0f,
                 at => Detonate(Bomb.Cryo, src, at, s, 4f));
         };
 
@@ -272,8 +270,8 @@ namespace AbsurdArsenal
             {
                 // Fanned out and homing, so they find people instead of spraying the floor.
                 float off = (i - (n - 1) / 2f) * 25f;
-                var d2 = (Vector2)(Quaternion.Euler(0f, 0f, off) * (Vector3)dir);
-                Orb(src, c.Pos + d2 * 1.2f, d2, 22f, 0.35f, 3f, Color.magenta, 360f,
+                var fanDir = (Vector2)(Quaternion.Euler(0f, 0f, off) * (Vector3)dir);
+                Orb(src, c.Pos + fanDir * 1.2f, fanDir, 22f, 0.35f, 3f, Color.magenta, 360f,
                     at => Blast(src, mine, at, d, 1.8f, Color.magenta, 0.3f));
             }
         };
@@ -284,7 +282,7 @@ namespace AbsurdArsenal
             // Captured by the trail, which keeps the pull to once every 0.25s, however many frames
             // there are.
             float nextPull = 0f;
-            Orb(src, c.Pos + Aim(c) * Power, Aim(c), 9f, 1.1f, 3f, Shapes.Void, 0f,
+            Orb(src, c.Pos + Aim(c) * 1.5f, Aim(c), 9f, 1.1f, 3f, Shapes.Void, 0f,
                 at => Detonate(Bomb.Void, src, at, f * Power, 7f),
                 trail: z =>
                 {
@@ -303,7 +301,7 @@ namespace AbsurdArsenal
             // Captured by the trail, which limits zaps to one every 0.3s. Each zap does 30% of the
             // damage.
             float nextZap = 0f;
-            Orb(src, c.Pos + Aim(c) * Power, Aim(c), 11f, 0.9f, 3f, Shapes.Volt, 0f,
+            Orb(src, c.Pos + Aim(c) * 1.5f, Aim(c), 11f, 0.9f, 3f, Shapes.Volt, 0f,
                 at => Detonate(Bomb.Shock, src, at, d * Power, 4f),
                 trail: z =>
                 {

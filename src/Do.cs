@@ -21,16 +21,15 @@ namespace AbsurdArsenal
         private static void WarnAt(Player src, Vector2 at, float radius, float delay, Color color, Action then)
         {
             Zone w = Zone.Spawn(src, at, radius, delay, 0f, color, false);
-            float total = delay;
             // The marker starts 1.6 times the strike radius and shrinks to the real radius as the
             // delay runs out. A radius of 3 starts at 4.8.
-            w.Frame = delegate (Zone zz) { zz.Radius = Mathf.Lerp(radius * 1.6f, radius, zz.Age / total); };
+            w.Frame = delegate (Zone z) { z.Radius = Mathf.Lerp(radius * 1.6f, radius, z.Age / delay); };
             w.Sides = 3;
             w.Star = true;
             w.Spin = 3f;
             // The strike fires when the warning zone ends. `then` runs on every client, so the
             // strike itself must gate its damage (Blast does, through `mine`).
-            w.OnEnd = delegate (Zone zz)
+            w.OnEnd = delegate (Zone z)
             {
                 Bolt.Spawn(at + Vector2.up * 30f, at, color, 0.6f, 0f, 0.15f);
                 then();
@@ -42,11 +41,11 @@ namespace AbsurdArsenal
         internal static Zone FieldAt(Player src, Vector2 at, float radius, float seconds, float dps, float slow, Color color)
         {
             Zone f = Zone.Spawn(src, at, radius, seconds, 0.5f, color, false);
-            f.Tick = delegate (Zone zz)
+            f.Tick = delegate (Zone z)
             {
                 // Foes behind a wall from the puddle's centre are skipped, because FoesInBlast
                 // checks line of sight.
-                foreach (Player p in FoesInBlast(zz.Team, zz.Pos, radius))
+                foreach (Player p in FoesInBlast(z.Team, z.Pos, radius))
                 {
                     // The slow is applied only by the client that controls the victim. Damage is
                     // applied only where the zone is the caster's own.
@@ -54,7 +53,7 @@ namespace AbsurdArsenal
                     // Ticks come every 0.5s, so half the per-second value is passed per tick. Hurt
                     // then doubles it: dps 10 gives 5 per tick, dealt as 10, which is 20 per
                     // second.
-                    if (zz.Mine && dps > 0f) Hurt(p, dps * 0.5f, zz.Owner, zz.Pos);
+                    if (z.Mine && dps > 0f) Hurt(p, dps * 0.5f, z.Owner, z.Pos);
                 }
             };
             return f;
@@ -84,12 +83,12 @@ namespace AbsurdArsenal
                     break;
                 case Bomb.Void:
                     Zone v = Zone.Spawn(src, at, b, 2f, 0.2f, Shapes.Void, false);
-                    v.Tick = delegate (Zone zz)
+                    v.Tick = delegate (Zone z)
                     {
-                        Ring.Spawn(zz.Pos, b * 0.35f, Shapes.Void);
-                        if (!zz.Mine) return;
-                        foreach (Player p in FoesNear(zz.Team, zz.Pos, b))
-                            Kick(p.data.healthHandler, (zz.Pos - (Vector2)p.transform.position).normalized * a * 0.25f);
+                        Ring.Spawn(z.Pos, b * 0.35f, Shapes.Void);
+                        if (!z.Mine) return;
+                        foreach (Player p in FoesNear(z.Team, z.Pos, b))
+                            Kick(p.data.healthHandler, (z.Pos - (Vector2)p.transform.position).normalized * a * 0.25f);
                     };
                     break;
                 case Bomb.Cluster:
@@ -110,15 +109,15 @@ namespace AbsurdArsenal
                     // A proximity mine: stays where it was put, arms after 0.5s, blows when a foe
                     // strays near (or simply expires after 12s).
                     Zone m = Zone.Spawn(src, at, 0.7f, 12f, 0.1f, Color.red, false);
-                    m.Tick = delegate (Zone zz)
+                    m.Tick = delegate (Zone z)
                     {
                         // The mine stays inert for its first 0.5s. After that, any foe within a
                         // fixed 2.4 triggers it, whatever the blast radius b.
-                        if (zz.Age < 0.5f || FoesNear(zz.Team, zz.Pos, 2.4f).Count == 0) return;
+                        if (z.Age < 0.5f || FoesNear(z.Team, z.Pos, 2.4f).Count == 0) return;
                         // The zone is ended first and the blast is fired here directly, so the
                         // explosion happens once per trigger.
-                        zz.Finish();
-                        Blast(zz.Owner, zz.Mine, zz.Pos, a, b, Shapes.Fire);
+                        z.Finish();
+                        Blast(z.Owner, z.Mine, z.Pos, a, b, Shapes.Fire);
                     };
                     break;
                 case Bomb.Shock:
@@ -170,14 +169,14 @@ namespace AbsurdArsenal
                     Zone t = Zone.Spawn(src, at + Vector2.up * 0.5f, 0.8f, b, 0.6f, Color.cyan, false);
                     t.Sides = 4;
                     t.Spin = 1.5f;
-                    t.Tick = delegate (Zone zz)
+                    t.Tick = delegate (Zone z)
                     {
-                        Player p = FoesNear(zz.Team, zz.Pos, 14f).OrderBy(pp => Vector2.Distance(pp.transform.position, zz.Pos)).FirstOrDefault();
+                        Player p = FoesNear(z.Team, z.Pos, 14f).OrderBy(pp => Vector2.Distance(pp.transform.position, z.Pos)).FirstOrDefault();
                         if (p == null) return;
-                        Bolt.Spawn(zz.Pos, p.transform.position, Color.cyan, 0.15f, 0.3f, 0.25f);
+                        Bolt.Spawn(z.Pos, p.transform.position, Color.cyan, 0.15f, 0.3f, 0.25f);
                         // The zap bolt shows everywhere, but damage is dealt only where the zone
                         // is the caster's own.
-                        if (zz.Mine) Hurt(p, a, zz.Owner, zz.Pos);
+                        if (z.Mine) Hurt(p, a, z.Owner, z.Pos);
                     };
                     break;
                 case Bomb.Splinter:
@@ -590,8 +589,7 @@ namespace AbsurdArsenal
         {
             if (p == null) return;
             Color body = Color.Lerp(Accent(Color.white), Color.white, 0.25f);
-            float scale = 1f;
-            FloatText.Spawn((Vector2)p.transform.position + Vector2.up * 2.6f, text, body, scale, 2.2f, 1.2f, p.transform, 4f);
+            FloatText.Spawn((Vector2)p.transform.position + Vector2.up * 2.6f, text, body, 1f, 2.2f, 1.2f, p.transform, 4f);
         }
 
         // A damage number over `at`, larger for bigger hits.
@@ -639,8 +637,7 @@ namespace AbsurdArsenal
                 Fx.Burst(at, def.IsLegendary ? 60 : 24, def.IsLegendary ? 14f : 8f, def.Look.Accent, 0.6f, 0.35f);
                 Fx.Glitter(at, 3f, def.IsLegendary ? 30 : 12);
                 Ring.Spawn(at, def.IsLegendary ? 9f : 4f, def.Look.Accent);
-                string wow = (def.IsLegendary ? "LEGENDARY: " : "+ ") + def.Name;
-                FloatText.Spawn(at + Vector2.up * 2.4f, wow, def.Look.Accent,
+                FloatText.Spawn(at + Vector2.up * 2.4f, (def.IsLegendary ? "LEGENDARY: " : "+ ") + def.Name, def.Look.Accent,
                     def.IsLegendary ? 1.1f : 0.8f, 2.2f, 1.5f, p.transform, def.IsLegendary ? 6f : 2f);
                 if (def.IsLegendary)
                 {
@@ -847,12 +844,11 @@ namespace AbsurdArsenal
         private static void Warn(Ctx c, Vector2 at, float radius, float delay, Color color, Action then)
         {
             Zone w = Zone.Spawn(c.P, at, radius, delay, 0f, color, false);
-            float total = delay;
-            w.Frame = delegate (Zone zz) { zz.Radius = Mathf.Lerp(radius * 1.6f, radius, zz.Age / total); };
+            w.Frame = delegate (Zone z) { z.Radius = Mathf.Lerp(radius * 1.6f, radius, z.Age / delay); };
             w.Sides = 3;
             w.Star = true;
             w.Spin = 3f;
-            w.OnEnd = delegate (Zone zz)
+            w.OnEnd = delegate (Zone z)
             {
                 Bolt.Spawn(at + Vector2.up * 30f, at, color, 0.6f, 0f, 0.15f);
                 then();
@@ -1223,12 +1219,12 @@ namespace AbsurdArsenal
             return delegate (Ctx c)
             {
                 float r = (float)radius, f = (float)force;
-                Zone.Spawn(c.P, c.At, r, (float)s, 0.2f, Shapes.Void, false).Tick = delegate (Zone zz)
+                Zone.Spawn(c.P, c.At, r, (float)s, 0.2f, Shapes.Void, false).Tick = delegate (Zone z)
                 {
-                    Ring.Spawn(zz.Pos, r * 0.35f, Shapes.Void);
-                    if (!zz.Mine) return;
-                    foreach (Player p in FoesNear(zz.Team, zz.Pos, r))
-                        Kick(p.data.healthHandler, (zz.Pos - (Vector2)p.transform.position).normalized * f * 0.25f);
+                    Ring.Spawn(z.Pos, r * 0.35f, Shapes.Void);
+                    if (!z.Mine) return;
+                    foreach (Player p in FoesNear(z.Team, z.Pos, r))
+                        Kick(p.data.healthHandler, (z.Pos - (Vector2)p.transform.position).normalized * f * 0.25f);
                 };
             };
         }
@@ -1239,16 +1235,16 @@ namespace AbsurdArsenal
             return delegate (Ctx c)
             {
                 float d = (float)dmg, r = (float)radius;
-                Zone.Spawn(c.P, c.Pos, 0.7f, 15f, 0.1f, Color.red, false).Tick = delegate (Zone zz)
+                Zone.Spawn(c.P, c.Pos, 0.7f, 15f, 0.1f, Color.red, false).Tick = delegate (Zone z)
                 {
                     // The mine stays inert for 0.7s, then a foe within 2.4 sets it off. It lapses
                     // after 15s unexploded.
-                    if (zz.Age < 0.7f || FoesNear(zz.Team, zz.Pos, 2.4f).Count == 0) return;
-                    zz.Finish();
+                    if (z.Age < 0.7f || FoesNear(z.Team, z.Pos, 2.4f).Count == 0) return;
+                    z.Finish();
                     // OnEnd is cleared after finishing. The blast below is the only explosion this
                     // zone produces.
-                    zz.OnEnd = null;
-                    Blast(zz.Owner, zz.Mine, zz.Pos, d, r, Shapes.Fire);
+                    z.OnEnd = null;
+                    Blast(z.Owner, z.Mine, z.Pos, d, r, Shapes.Fire);
                 };
             };
         }
@@ -1261,12 +1257,12 @@ namespace AbsurdArsenal
                 float d = (float)dmg;
                 Zone t = Zone.Spawn(c.P, c.Pos + Vector2.up, 0.9f, (float)s, 0.7f, Color.cyan, false);
                 t.Sides = 4; t.Spin = 1.5f;
-                t.Tick = delegate (Zone zz)
+                t.Tick = delegate (Zone z)
                 {
-                    Player p = FoesNear(zz.Team, zz.Pos, 18f).OrderBy(pp => Vector2.Distance(pp.transform.position, zz.Pos)).FirstOrDefault();
+                    Player p = FoesNear(z.Team, z.Pos, 18f).OrderBy(pp => Vector2.Distance(pp.transform.position, z.Pos)).FirstOrDefault();
                     if (p == null) return;
-                    Bolt.Spawn(zz.Pos, p.transform.position, Color.cyan, 0.15f, 0.3f, 0.25f);
-                    if (zz.Mine) Hurt(p, d, zz.Owner, zz.Pos);
+                    Bolt.Spawn(z.Pos, p.transform.position, Color.cyan, 0.15f, 0.3f, 0.25f);
+                    if (z.Mine) Hurt(p, d, z.Owner, z.Pos);
                 };
             };
         }
@@ -1279,11 +1275,11 @@ namespace AbsurdArsenal
                 // Ticks are 0.5s, so half the per-second damage is passed per tick, before Hurt's
                 // doubling.
                 float d = (float)dps * 0.5f, r = (float)radius;
-                Zone.Spawn(c.P, c.Pos, r, (float)s, 0.5f, color ?? Shapes.Fire, true).Tick = delegate (Zone zz)
+                Zone.Spawn(c.P, c.Pos, r, (float)s, 0.5f, color ?? Shapes.Fire, true).Tick = delegate (Zone z)
                 {
-                    if (!zz.Mine) return;
-                    foreach (Player p in FoesInBlast(zz.Team, zz.Pos, r))
-                        Hurt(p, d, zz.Owner, zz.Pos);
+                    if (!z.Mine) return;
+                    foreach (Player p in FoesInBlast(z.Team, z.Pos, r))
+                        Hurt(p, d, z.Owner, z.Pos);
                 };
             };
         }
@@ -1296,12 +1292,12 @@ namespace AbsurdArsenal
                 // Same half-per-tick split as Aura. The slow is gated to the victim's own client
                 // and the damage to the caster's.
                 float d = (float)dps * 0.5f, r = (float)radius, sl = (float)slow;
-                Zone.Spawn(c.P, c.At, r, (float)s, 0.5f, color ?? Shapes.Toxic, false).Tick = delegate (Zone zz)
+                Zone.Spawn(c.P, c.At, r, (float)s, 0.5f, color ?? Shapes.Toxic, false).Tick = delegate (Zone z)
                 {
-                    foreach (Player p in FoesInBlast(zz.Team, zz.Pos, r))
+                    foreach (Player p in FoesInBlast(z.Team, z.Pos, r))
                     {
                         if (sl > 0f && p.data.view.IsMine) p.data.stats.RPCA_AddSlow(sl, false);
-                        if (zz.Mine) Hurt(p, d, zz.Owner, zz.Pos);
+                        if (z.Mine) Hurt(p, d, z.Owner, z.Pos);
                     }
                 };
             };
@@ -1313,7 +1309,7 @@ namespace AbsurdArsenal
             return delegate (Ctx c)
             {
                 float h = (float)hps * 0.5f;
-                Zone.Spawn(c.P, c.Pos, 1.5f, (float)s, 0.5f, Shapes.Heal, true).Tick = delegate (Zone zz) { if (Alive(zz.Owner)) zz.Owner.data.healthHandler.Heal(h); };
+                Zone.Spawn(c.P, c.Pos, 1.5f, (float)s, 0.5f, Shapes.Heal, true).Tick = delegate (Zone z) { if (Alive(z.Owner)) z.Owner.data.healthHandler.Heal(h); };
             };
         }
 
@@ -1468,7 +1464,7 @@ namespace AbsurdArsenal
                     Bolt.Spawn((Vector2)p.transform.position + Vector2.up * 30f, p.transform.position, Shapes.Holy, 0.5f, 1.5f, 0.3f);
                     // fraction is of the foe's max health before Hurt doubles and caps it. 0.2
                     // deals 40%, and anything from 0.3 up hits the 60% cap.
-                    if (c.Mine) Hurt(p, (float)fraction * p.data.maxHealth, c.P);
+                    Hurt(p, (float)fraction * p.data.maxHealth, c.P);
                 }
             };
         }
@@ -1542,21 +1538,21 @@ namespace AbsurdArsenal
                     core[i] = BeamLine(beacon.gameObject, Color.white, 0.25f);
                 }
 
-                Func<Zone, int, Vector2> dirOf = delegate (Zone zz, int i)
+                Func<Zone, int, Vector2> dirOf = delegate (Zone z, int i)
                 {
                     // Beams are spaced 360/n apart and all turn together from the random starting
                     // phase.
-                    float a = (phase + zz.Age * speed + i * 360f / n) * Mathf.Deg2Rad;
+                    float a = (phase + z.Age * speed + i * 360f / n) * Mathf.Deg2Rad;
                     return new Vector2(Mathf.Cos(a), Mathf.Sin(a));
                 };
-                beacon.Frame = delegate (Zone zz)
+                beacon.Frame = delegate (Zone z)
                 {
                     // Beams grow to full length over the first quarter second.
-                    float grow = Mathf.Clamp01(zz.Age * 4f);
+                    float grow = Mathf.Clamp01(z.Age * 4f);
                     for (int i = 0; i < n; i++)
                     {
-                        Vector2 d = dirOf(zz, i);
-                        Vector2 a = zz.Pos + d * 1.2f;
+                        Vector2 d = dirOf(z, i);
+                        Vector2 a = z.Pos + d * 1.2f;
                         Vector2 b = a + d * RayLength(a, d, 40f) * grow;
                         outer[i].SetPosition(0, a); outer[i].SetPosition(1, b);
                         core[i].SetPosition(0, a); core[i].SetPosition(1, b);
@@ -1566,21 +1562,21 @@ namespace AbsurdArsenal
                                 0.25f, 0.22f, outer[i].startColor);
                     }
                 };
-                beacon.Tick = delegate (Zone zz)
+                beacon.Tick = delegate (Zone z)
                 {
-                    if (!zz.Mine) return;
+                    if (!z.Mine) return;
                     // 41 covers the longest beam (1.2 offset plus 40).
-                    foreach (Player p in FoesNear(zz.Team, zz.Pos, 41f))
+                    foreach (Player p in FoesNear(z.Team, z.Pos, 41f))
                         for (int i = 0; i < n; i++)
                         {
-                            Vector2 d = dirOf(zz, i);
-                            Vector2 a = zz.Pos + d * 1.2f;
+                            Vector2 d = dirOf(z, i);
+                            Vector2 a = z.Pos + d * 1.2f;
                             if (SegmentDistance(p.transform.position, a, a + d * RayLength(a, d, 40f)) < 1.3f)
                             {
                                 // The break limits each foe to one hit per tick, even where beams
                                 // overlap. 0.15 per 0.15s tick is the dps per second before Hurt's
                                 // doubling.
-                                Hurt(p, dmg * 0.15f, zz.Owner, zz.Pos);
+                                Hurt(p, dmg * 0.15f, z.Owner, z.Pos);
                                 break;
                             }
                         }
@@ -1615,27 +1611,27 @@ namespace AbsurdArsenal
                 LineRenderer core = BeamLine(beam.gameObject, Color.white, 0.7f);
 
                 Say("ION CANNON ONLINE").Invoke(c);
-                beam.Frame = delegate (Zone zz)
+                beam.Frame = delegate (Zone z)
                 {
                     // Progress stays at 0 through the warm-up, then crosses the screen over 1.8s.
-                    float prog = Mathf.Clamp01((zz.Age - 0.6f) / 1.8f);
+                    float prog = Mathf.Clamp01((z.Age - 0.6f) / 1.8f);
                     float x = Mathf.Lerp(ltr ? left : right, ltr ? right : left, prog);
-                    zz.transform.position = new Vector2(x, (top + bottom) / 2f);
+                    z.transform.position = new Vector2(x, (top + bottom) / 2f);
                     outer.SetPosition(0, new Vector3(x, top)); outer.SetPosition(1, new Vector3(x, bottom));
                     core.SetPosition(0, new Vector3(x, top)); core.SetPosition(1, new Vector3(x, bottom));
-                    bool firing = zz.Age >= 0.6f;
+                    bool firing = z.Age >= 0.6f;
                     outer.widthMultiplier = firing ? 2.4f + Mathf.Sin(Time.time * 50f) * 0.4f : 0.15f;
                     core.widthMultiplier = firing ? 0.7f : 0.05f;
                     if (!firing) return;
                     for (int k = 0; k < 5; k++)
                         Fx.Spark(new Vector2(x, Rf(bottom, top)), new Vector2(Rf(-8f, 8f), Rf(-2f, 2f)), 0.35f, 0.3f, glowCol);
-                    foreach (Player p in AllFoes(zz.Team))
+                    foreach (Player p in AllFoes(z.Team))
                         if (Mathf.Abs(p.transform.position.x - x) <= 1.5f && hit.Add(p))
                         {
                             Fx.Explosion(p.transform.position, 3.5f, Color.cyan);
                             // The push source is set above the foe, so the knock-back drives them
                             // downward.
-                            if (zz.Mine) Hurt(p, d, zz.Owner, (Vector2)(p.transform.position + Vector3.up));
+                            if (z.Mine) Hurt(p, d, z.Owner, (Vector2)(p.transform.position + Vector3.up));
                         }
                 };
             };
@@ -1650,25 +1646,25 @@ namespace AbsurdArsenal
                 bool mine = c.Mine;
                 float d = (float)dmg;
                 Zone charge = Zone.Spawn(src, c.Pos + Vector2.up * 4.5f, 0.3f, 1.6f, 0f, Shapes.Holy, false);
-                charge.Frame = delegate (Zone zz)
+                charge.Frame = delegate (Zone z)
                 {
                     // The charge follows its owner, 4.5 above them.
-                    zz.transform.position = (Vector2)zz.Owner.transform.position + Vector2.up * 4.5f;
+                    z.transform.position = (Vector2)z.Owner.transform.position + Vector2.up * 4.5f;
                     // It grows from 0.3 to 2.6 over the zone's 1.6s life.
-                    zz.Radius = Mathf.Lerp(0.3f, 2.6f, zz.Age / 1.6f);
+                    z.Radius = Mathf.Lerp(0.3f, 2.6f, z.Age / 1.6f);
                     for (int i = 0; i < 3; i++)
                     {
-                        Vector2 from = zz.Pos + UnityEngine.Random.insideUnitCircle.normalized * Rf(5f, 8f);
-                        Fx.Spark(from, (zz.Pos - from) / 0.35f, 0.35f, 0.25f, Color.Lerp(Shapes.Holy, Color.white, 0.4f));
+                        Vector2 from = z.Pos + UnityEngine.Random.insideUnitCircle.normalized * Rf(5f, 8f);
+                        Fx.Spark(from, (z.Pos - from) / 0.35f, 0.35f, 0.25f, Color.Lerp(Shapes.Holy, Color.white, 0.4f));
                     }
                 };
-                charge.OnEnd = delegate (Zone zz)
+                charge.OnEnd = delegate (Zone z)
                 {
-                    Player target = NearestFoe(zz.Team, zz.Pos, 20f);
+                    Player target = NearestFoe(z.Team, z.Pos, 20f);
                     // Released toward the nearest foe within 20, or straight down when there is
                     // none.
-                    Vector2 first = target != null ? (Vector2)target.transform.position - zz.Pos : Vector2.down;
-                    Orb(src, zz.Pos, first, 16f, 2.3f, 4f, Shapes.Holy, 90f, delegate (Vector2 at)
+                    Vector2 first = target != null ? (Vector2)target.transform.position - z.Pos : Vector2.down;
+                    Orb(src, z.Pos, first, 16f, 2.3f, 4f, Shapes.Holy, 90f, delegate (Vector2 at)
                     {
                         Blast(src, mine, at, d, 8f, Shapes.Holy, 1.6f);
                         Fx.Explosion(at, 9f, Color.white);
@@ -1690,14 +1686,14 @@ namespace AbsurdArsenal
                 funnel.Sides = 6;
                 funnel.Star = true;
                 funnel.Spin = 14f;
-                funnel.Frame = delegate (Zone zz)
+                funnel.Frame = delegate (Zone z)
                 {
                     // The funnel drifts at 6.5 per second toward the nearest foe within 60. It
                     // sways ±2 sideways, and holds position when no foe is near.
-                    Player target = NearestFoe(zz.Team, zz.Pos, 60f);
-                    Vector2 at = (target != null ? (Vector2)target.transform.position : zz.Pos)
-                        + new Vector2(Mathf.Sin(zz.Age * 3f) * 2f, 0f);
-                    zz.transform.position = Vector2.MoveTowards(zz.Pos, at, 6.5f * Time.deltaTime);
+                    Player target = NearestFoe(z.Team, z.Pos, 60f);
+                    Vector2 at = (target != null ? (Vector2)target.transform.position : z.Pos)
+                        + new Vector2(Mathf.Sin(z.Age * 3f) * 2f, 0f);
+                    z.transform.position = Vector2.MoveTowards(z.Pos, at, 6.5f * Time.deltaTime);
                     for (int i = 0; i < 4; i++)
                     {
                         float th = Rf(0f, Mathf.PI * 2f);
@@ -1705,18 +1701,18 @@ namespace AbsurdArsenal
                         // tangent and upward.
                         Vector2 o = new Vector2(Mathf.Cos(th), Mathf.Sin(th) * 1.7f) * 2.6f * Rf(0.3f, 1f);
                         Vector2 tangent = new Vector2(-o.y, o.x).normalized;
-                        Fx.Spark(zz.Pos + o, tangent * 9f + Vector2.up * 3f, 0.35f, 0.22f, wind);
+                        Fx.Spark(z.Pos + o, tangent * 9f + Vector2.up * 3f, 0.35f, 0.22f, wind);
                     }
                 };
-                funnel.Tick = delegate (Zone zz)
+                funnel.Tick = delegate (Zone z)
                 {
-                    if (!zz.Mine) return;
-                    foreach (Player p in FoesNear(zz.Team, zz.Pos, 3f))
+                    if (!z.Mine) return;
+                    foreach (Player p in FoesNear(z.Team, z.Pos, 3f))
                     {
                         // Foes within 3 of the eye are tossed mostly upward with a random sideways
                         // lean.
                         Kick(p.data.healthHandler, new Vector2(Rf(-1f, 1f), 1.4f).normalized * f * 0.4f);
-                        Hurt(p, f * 0.08f, zz.Owner, zz.Pos);
+                        Hurt(p, f * 0.08f, z.Owner, z.Pos);
                     }
                 };
             };
@@ -1739,12 +1735,12 @@ namespace AbsurdArsenal
                 vent.Sides = 3;
                 vent.Star = true;
                 vent.Spin = 2f;
-                vent.Tick = delegate (Zone zz)
+                vent.Tick = delegate (Zone z)
                 {
-                    Fx.Geyser(zz.Pos, 1.5f, Shapes.Fire);
+                    Fx.Geyser(z.Pos, 1.5f, Shapes.Fire);
                     // Fireballs land within 13 either side of the vent and from 1 below to 5 above
                     // it.
-                    Vector2 at = zz.Pos + new Vector2((float)(rng.NextDouble() * 26 - 13), (float)(rng.NextDouble() * 6 - 1));
+                    Vector2 at = z.Pos + new Vector2((float)(rng.NextDouble() * 26 - 13), (float)(rng.NextDouble() * 6 - 1));
                     WarnAt(src, at, 3f, 0.7f, Color.red, () => Blast(src, mine, at, d, 3f, Shapes.Fire));
                 };
             };
@@ -1761,25 +1757,25 @@ namespace AbsurdArsenal
                 float d = (float)dmg;
                 HashSet<Player> hit = new HashSet<Player>();
                 Zone wave = Zone.Spawn(c.P, c.Pos + new Vector2(sign * 2f, 0f), 3.4f, 1.1f, 0.1f, Shapes.Ice, false);
-                wave.Frame = delegate (Zone zz)
+                wave.Frame = delegate (Zone z)
                 {
                     // It moves 18 units per second for its 1.1s life, about 20 units in all.
-                    zz.transform.position = zz.Pos + new Vector2(sign * 18f * Time.deltaTime, 0f);
+                    z.transform.position = z.Pos + new Vector2(sign * 18f * Time.deltaTime, 0f);
                     for (int i = 0; i < 5; i++)
-                        Fx.Spark(zz.Pos + new Vector2(Rf(-1f, 1f), Rf(-3f, 3f)),
+                        Fx.Spark(z.Pos + new Vector2(Rf(-1f, 1f), Rf(-3f, 3f)),
                             new Vector2(sign * Rf(4f, 11f), Rf(2f, 9f)), 0.5f, 0.3f, Color.Lerp(Shapes.Ice, Color.white, Rf(0f, 0.6f)));
                 };
-                wave.Tick = delegate (Zone zz)
+                wave.Tick = delegate (Zone z)
                 {
                     // hit.Add fails for anyone already struck, so each foe is hit and knocked at
                     // most once.
-                    foreach (Player p in FoesNear(zz.Team, zz.Pos, 3.8f))
+                    foreach (Player p in FoesNear(z.Team, z.Pos, 3.8f))
                         if (hit.Add(p))
                         {
                             Fx.Shards(p.transform.position, 2.5f, Shapes.Ice);
-                            if (zz.Mine)
+                            if (z.Mine)
                             {
-                                Hurt(p, d, zz.Owner, zz.Pos);
+                                Hurt(p, d, z.Owner, z.Pos);
                                 Kick(p.data.healthHandler, new Vector2(sign, 0.6f).normalized * f);
                             }
                         }
@@ -1860,27 +1856,27 @@ namespace AbsurdArsenal
                 Color col = Fx.T(Shapes.Blood);
                 col.a = 0.85f;
                 LineRenderer beam = BeamLine(link.gameObject, col, 0.35f);
-                link.Frame = delegate (Zone zz)
+                link.Frame = delegate (Zone z)
                 {
                     // The link ends as soon as the target is gone or dead.
-                    if (!Alive(t)) { zz.Finish(); return; }
-                    beam.SetPosition(0, zz.Pos);
+                    if (!Alive(t)) { z.Finish(); return; }
+                    beam.SetPosition(0, z.Pos);
                     beam.SetPosition(1, t.transform.position);
                     beam.widthMultiplier = 0.25f + 0.12f * Mathf.Sin(Time.time * 30f);
-                    Fx.Spark(Vector2.Lerp(t.transform.position, zz.Pos, UnityEngine.Random.value),
+                    Fx.Spark(Vector2.Lerp(t.transform.position, z.Pos, UnityEngine.Random.value),
                         UnityEngine.Random.insideUnitCircle * 2f, 0.25f, 0.18f, col);
                 };
-                link.Tick = delegate (Zone zz)
+                link.Tick = delegate (Zone z)
                 {
                     if (!Alive(t)) return;
-                    if (zz.Mine)
+                    if (z.Mine)
                     {
                         // Per 0.25s tick: a quarter of dps as damage and a tug of 6 toward the
                         // caster, only on the caster's client.
-                        Hurt(t, d * 0.25f, zz.Owner, zz.Pos);
-                        Kick(t.data.healthHandler, (zz.Pos - (Vector2)t.transform.position).normalized * 6f);
+                        Hurt(t, d * 0.25f, z.Owner, z.Pos);
+                        Kick(t.data.healthHandler, (z.Pos - (Vector2)t.transform.position).normalized * 6f);
                     }
-                    if (Alive(zz.Owner)) zz.Owner.data.healthHandler.Heal(d * 0.12f);
+                    if (Alive(z.Owner)) z.Owner.data.healthHandler.Heal(d * 0.12f);
                 };
             };
         }
@@ -1930,7 +1926,7 @@ namespace AbsurdArsenal
                         Blast(src, mine, p, d, 6f, Shapes.Fire, 1.2f);
                         FieldAt(src, p, 4f, 3f, d * 0.25f, 0f, Shapes.Fire);
                     },
-                    delegate (Zone zz) { Fx.Rise(zz.Pos, UnityEngine.Random.insideUnitCircle * 2f, 0.6f, 0.6f, Shapes.Fire); });
+                    delegate (Zone z) { Fx.Rise(z.Pos, UnityEngine.Random.insideUnitCircle * 2f, 0.6f, 0.6f, Shapes.Fire); });
             };
         }
 
@@ -1944,20 +1940,20 @@ namespace AbsurdArsenal
                 sun.Sides = 8;
                 sun.Star = true;
                 sun.Spin = -2f;
-                sun.Frame = delegate (Zone zz)
+                sun.Frame = delegate (Zone z)
                 {
-                    Vector2 at = (Vector2)zz.Owner.transform.position + Vector2.up * 6f;
+                    Vector2 at = (Vector2)z.Owner.transform.position + Vector2.up * 6f;
                     // 1-exp(-4*dt) eases toward the spot at a rate that does not depend on frame
                     // rate.
-                    zz.transform.position = Vector2.Lerp(zz.Pos, at, 1f - Mathf.Exp(-4f * Time.deltaTime));
+                    z.transform.position = Vector2.Lerp(z.Pos, at, 1f - Mathf.Exp(-4f * Time.deltaTime));
                 };
-                sun.Tick = delegate (Zone zz)
+                sun.Tick = delegate (Zone z)
                 {
-                    if (!zz.Mine) return;
-                    foreach (Player p in FoesNear(zz.Team, zz.Pos, 9f))
+                    if (!z.Mine) return;
+                    foreach (Player p in FoesNear(z.Team, z.Pos, 9f))
                     {
-                        Kick(p.data.healthHandler, (zz.Pos - (Vector2)p.transform.position).normalized * 8f);
-                        Hurt(p, d * 0.25f, zz.Owner, zz.Pos);
+                        Kick(p.data.healthHandler, (z.Pos - (Vector2)p.transform.position).normalized * 8f);
+                        Hurt(p, d * 0.25f, z.Owner, z.Pos);
                     }
                 };
             };
@@ -1975,22 +1971,22 @@ namespace AbsurdArsenal
                 dragon.Star = true;
                 dragon.Spin = 2f;
                 if (dragon.Glow != null) { dragon.Glow.GlowAlpha = 0.6f; dragon.Glow.Rate = 25f; }
-                dragon.Frame = delegate (Zone zz)
+                dragon.Frame = delegate (Zone z)
                 {
                     // The dragon sways ±3 sideways, 4 above its owner, at its own random phase.
-                    Vector2 at = (Vector2)zz.Owner.transform.position + new Vector2(Mathf.Sin(Time.time * 0.9f + phase) * 3f, 4f);
-                    zz.transform.position = Vector2.Lerp(zz.Pos, at, 1f - Mathf.Exp(-4f * Time.deltaTime));
+                    Vector2 at = (Vector2)z.Owner.transform.position + new Vector2(Mathf.Sin(Time.time * 0.9f + phase) * 3f, 4f);
+                    z.transform.position = Vector2.Lerp(z.Pos, at, 1f - Mathf.Exp(-4f * Time.deltaTime));
                 };
-                dragon.Tick = delegate (Zone zz)
+                dragon.Tick = delegate (Zone z)
                 {
-                    Player target = NearestFoe(zz.Team, zz.Pos, 16f);
+                    Player target = NearestFoe(z.Team, z.Pos, 16f);
                     if (target == null) return;
-                    Vector2 dir = (Vector2)target.transform.position - zz.Pos;
-                    Player src = zz.Owner;
-                    bool mine = zz.Mine;
-                    Fx.Burst(zz.Pos, 12, 7f, Shapes.Fire, 0.3f, 0.3f);
+                    Vector2 dir = (Vector2)target.transform.position - z.Pos;
+                    Player src = z.Owner;
+                    bool mine = z.Mine;
+                    Fx.Burst(z.Pos, 12, 7f, Shapes.Fire, 0.3f, 0.3f);
                     for (int i = 0; i < 5; i++)
-                        Orb(src, zz.Pos, Rot(dir, -16f + 8f * i), 24f, 0.35f, 1.3f, Shapes.Fire, 0f,
+                        Orb(src, z.Pos, Rot(dir, -16f + 8f * i), 24f, 0.35f, 1.3f, Shapes.Fire, 0f,
                             delegate (Vector2 p) { Blast(src, mine, p, d * 0.4f, 2f, Shapes.Fire, 0.2f); });
                 };
                 Fx.Poof(dragon.Pos, Shapes.Fire);
@@ -2005,14 +2001,14 @@ namespace AbsurdArsenal
                 float d = (float)dmg;
                 Zone clone = Zone.Spawn(c.P, c.Pos + Vector2.right * 2f, 0.8f, (float)seconds, 0.6f, Color.white, false);
                 if (clone.Glow != null) { clone.Glow.GlowAlpha = 0.5f; clone.Glow.Rate = 10f; }
-                clone.Frame = delegate (Zone zz) { Hover(zz, new Vector2(2.2f, 1.2f)); };
-                clone.Tick = delegate (Zone zz)
+                clone.Frame = delegate (Zone z) { Hover(z, new Vector2(2.2f, 1.2f)); };
+                clone.Tick = delegate (Zone z)
                 {
-                    Player target = NearestFoe(zz.Team, zz.Pos, 16f);
+                    Player target = NearestFoe(z.Team, z.Pos, 16f);
                     if (target == null) return;
-                    Player src = zz.Owner;
-                    bool mine = zz.Mine;
-                    Orb(src, zz.Pos, (Vector2)target.transform.position - zz.Pos, 30f, 0.3f, 1.5f, Color.white, 80f,
+                    Player src = z.Owner;
+                    bool mine = z.Mine;
+                    Orb(src, z.Pos, (Vector2)target.transform.position - z.Pos, 30f, 0.3f, 1.5f, Color.white, 80f,
                         delegate (Vector2 at) { Blast(src, mine, at, d, 1.8f, Color.white, 0.3f); });
                 };
                 Fx.Poof(clone.Pos, Color.white);
@@ -2031,24 +2027,24 @@ namespace AbsurdArsenal
                 Zone wave = Zone.Spawn(src, c.Pos, 0.5f, 1.4f, 0f, Shapes.Holy, false);
                 if (wave.Glow != null) wave.Glow.Rate = 0f;
                 Fx.Flash(c.Pos, 8f, Color.white, 0.3f);
-                wave.Frame = delegate (Zone zz)
+                wave.Frame = delegate (Zone z)
                 {
                     // The front grows from 0.5 to 14 over the 1.4s life. Foes are caught as it
                     // reaches them.
-                    zz.Radius = Mathf.Lerp(0.5f, 14f, zz.Age / 1.4f);
+                    z.Radius = Mathf.Lerp(0.5f, 14f, z.Age / 1.4f);
                     for (int i = 0; i < 10; i++)
                     {
                         Vector2 e = UnityEngine.Random.insideUnitCircle.normalized;
-                        Fx.Spark(zz.Pos + e * zz.Radius, e * 6f, 0.3f, 0.3f, Color.Lerp(Shapes.Holy, Color.white, Rf(0f, 0.5f)));
+                        Fx.Spark(z.Pos + e * z.Radius, e * 6f, 0.3f, 0.3f, Color.Lerp(Shapes.Holy, Color.white, Rf(0f, 0.5f)));
                     }
-                    foreach (Player p in FoesInBlast(zz.Team, zz.Pos, zz.Radius))
+                    foreach (Player p in FoesInBlast(z.Team, z.Pos, z.Radius))
                         if (hit.Add(p))
                         {
                             Fx.Explosion(p.transform.position, 2.5f, Shapes.Holy);
                             if (mine)
                             {
-                                Hurt(p, d, src, zz.Pos);
-                                Kick(p.data.healthHandler, ((Vector2)p.transform.position - zz.Pos).normalized * 40f);
+                                Hurt(p, d, src, z.Pos);
+                                Kick(p.data.healthHandler, ((Vector2)p.transform.position - z.Pos).normalized * 40f);
                             }
                         }
                 };
@@ -2104,7 +2100,7 @@ namespace AbsurdArsenal
                     Blast(src, mine, at, dmg * 0.5f, 2f, Shapes.Void, 0f);
                     // The inward shove is applied only on the caster's client.
                     if (mine) foreach (Player p in FoesNear(src.teamID, at, 5f))
-                        Shove(p, ((Vector2)at - (Vector2)p.transform.position).normalized * 20f);
+                        Shove(p, (at - (Vector2)p.transform.position).normalized * 20f);
                     break;
                 default: Blast(src, mine, at, dmg, 1.7f, Color.magenta, 0.3f); break;
             }
@@ -2159,66 +2155,66 @@ namespace AbsurdArsenal
                         // Every kind shares the caster, start point and lifetime. Only size, tick
                         // rate, colour and the delegates differ.
                         p = Zone.Spawn(c.P, start, 0.45f, life, 0.8f, Shapes.Volt, false);
-                        p.Frame = delegate (Zone zz) { Circle(zz, 2.6f, 3f, phase); };
-                        p.Tick = delegate (Zone zz)
+                        p.Frame = delegate (Zone z) { Circle(z, 2.6f, 3f, phase); };
+                        p.Tick = delegate (Zone z)
                         {
-                            Player t = NearestFoe(zz.Team, zz.Pos, 15f);
+                            Player t = NearestFoe(z.Team, z.Pos, 15f);
                             if (t == null) return;
-                            Bolt.Spawn(zz.Pos, t.transform.position, Shapes.Volt, 0.14f, 0.6f, 0.25f);
-                            if (zz.Mine) Hurt(t, dmg, zz.Owner, zz.Pos);
+                            Bolt.Spawn(z.Pos, t.transform.position, Shapes.Volt, 0.14f, 0.6f, 0.25f);
+                            if (z.Mine) Hurt(t, dmg, z.Owner, z.Pos);
                         };
                         break;
                     case Pet.Hound: // berserker - runs foes down, slashes in reach
                         p = Zone.Spawn(c.P, start, 0.7f, life, 0.4f, Shapes.Blood, false);
-                        p.Frame = delegate (Zone zz) { Chase(zz, 15f); };
-                        p.Tick = delegate (Zone zz)
+                        p.Frame = delegate (Zone z) { Chase(z, 15f); };
+                        p.Tick = delegate (Zone z)
                         {
-                            Player t = NearestFoe(zz.Team, zz.Pos, 1.6f);
+                            Player t = NearestFoe(z.Team, z.Pos, 1.6f);
                             if (t == null) return;
                             Ring.Spawn(t.transform.position, 1.2f, Shapes.Blood, true);
-                            if (zz.Mine) Hurt(t, dmg, zz.Owner, zz.Pos);
+                            if (z.Mine) Hurt(t, dmg, z.Owner, z.Pos);
                         };
                         break;
                     case Pet.Imp: // runs at a foe and blows up on contact (or when its life runs out)
                         p = Zone.Spawn(c.P, start, 0.55f, life, 0f, Color.red, false);
-                        p.Frame = delegate (Zone zz)
+                        p.Frame = delegate (Zone z)
                         {
-                            Chase(zz, 12f);
+                            Chase(z, 12f);
                             // The imp cannot go off in its first 0.4s. After that, touching a foe
                             // ends it early, and the OnEnd blast follows.
-                            if (zz.Age > 0.4f && NearestFoe(zz.Team, zz.Pos, 1.6f) != null) zz.Finish();
+                            if (z.Age > 0.4f && NearestFoe(z.Team, z.Pos, 1.6f) != null) z.Finish();
                         };
-                        p.OnEnd = delegate (Zone zz) { Blast(zz.Owner, zz.Mine, zz.Pos, dmg, 4.5f, Shapes.Fire); };
+                        p.OnEnd = delegate (Zone z) { Blast(z.Owner, z.Mine, z.Pos, dmg, 4.5f, Shapes.Fire); };
                         break;
                     case Pet.Fairy: // friendly version - hovers, heals you on a rhythm
                         p = Zone.Spawn(c.P, start, 0.4f, life, 1f, Shapes.Heal, false);
-                        p.Frame = delegate (Zone zz) { Hover(zz, new Vector2(Mathf.Sin(Time.time * 2f) * 1.5f, 2.2f)); };
-                        p.Tick = delegate (Zone zz)
+                        p.Frame = delegate (Zone z) { Hover(z, new Vector2(Mathf.Sin(Time.time * 2f) * 1.5f, 2.2f)); };
+                        p.Tick = delegate (Zone z)
                         {
-                            if (Alive(zz.Owner))
+                            if (Alive(z.Owner))
                             {
-                                zz.Owner.data.healthHandler.Heal(dmg);
-                                Ring.Spawn(zz.Owner.transform.position, 1.4f, Shapes.Heal, true);
+                                z.Owner.data.healthHandler.Heal(dmg);
+                                Ring.Spawn(z.Owner.transform.position, 1.4f, Shapes.Heal, true);
                             }
                         };
                         break;
                     case Pet.Elemental: // fat slow wanderer - a ground hazard to fight near
                         p = Zone.Spawn(c.P, start, 2.4f, life, 0.5f, Shapes.Fire, false);
-                        p.Frame = delegate (Zone zz) { Chase(zz, 6f); };
-                        p.Tick = delegate (Zone zz)
+                        p.Frame = delegate (Zone z) { Chase(z, 6f); };
+                        p.Tick = delegate (Zone z)
                         {
-                            if (!zz.Mine) return;
-                            foreach (Player t in FoesInBlast(zz.Team, zz.Pos, 2.6f)) Hurt(t, dmg * 0.5f, zz.Owner, zz.Pos);
+                            if (!z.Mine) return;
+                            foreach (Player t in FoesInBlast(z.Team, z.Pos, 2.6f)) Hurt(t, dmg * 0.5f, z.Owner, z.Pos);
                         };
                         break;
                     case Pet.Wisp: // circles you and freezes the nearest foe now and then
                         p = Zone.Spawn(c.P, start, 0.45f, life, 3f, Shapes.Ice, false);
-                        p.Frame = delegate (Zone zz) { Circle(zz, 3f, -2.2f, phase); };
-                        p.Tick = delegate (Zone zz)
+                        p.Frame = delegate (Zone z) { Circle(z, 3f, -2.2f, phase); };
+                        p.Tick = delegate (Zone z)
                         {
-                            Player t = NearestFoe(zz.Team, zz.Pos, 13f);
+                            Player t = NearestFoe(z.Team, z.Pos, 13f);
                             if (t == null) return;
-                            Bolt.Spawn(zz.Pos, t.transform.position, Shapes.Ice, 0.2f, 0.2f, 0.25f);
+                            Bolt.Spawn(z.Pos, t.transform.position, Shapes.Ice, 0.2f, 0.2f, 0.25f);
                             Ring.Spawn(t.transform.position, 2.2f, Shapes.Ice, true);
                             // For the wisp, the power value is the stun and ice-shell length in
                             // seconds, not damage.
@@ -2228,66 +2224,66 @@ namespace AbsurdArsenal
                         break;
                     case Pet.Drone: // sentry - hovers and fires homing shots
                         p = Zone.Spawn(c.P, start, 0.5f, life, 0.9f, Color.cyan, false);
-                        p.Frame = delegate (Zone zz) { Hover(zz, new Vector2(Mathf.Cos(Time.time * 1.5f + phase) * 1.8f, 2.8f)); };
-                        p.Tick = delegate (Zone zz)
+                        p.Frame = delegate (Zone z) { Hover(z, new Vector2(Mathf.Cos(Time.time * 1.5f + phase) * 1.8f, 2.8f)); };
+                        p.Tick = delegate (Zone z)
                         {
-                            Player t = NearestFoe(zz.Team, zz.Pos, 16f);
+                            Player t = NearestFoe(z.Team, z.Pos, 16f);
                             if (t == null) return;
-                            Vector2 spot = zz.Pos;
-                            Player src = zz.Owner;
-                            bool mine = zz.Mine;
+                            Vector2 spot = z.Pos;
+                            Player src = z.Owner;
+                            bool mine = z.Mine;
                             Orb(src, spot, (Vector2)t.transform.position - spot, 28f, 0.35f, 1.5f, Color.cyan, 120f,
                                 delegate (Vector2 at) { Blast(src, mine, at, dmg, 2.5f, Color.cyan, 0.4f); });
                         };
                         break;
                     case Pet.Bat: // swoops close, nips, feeds you
                         p = Zone.Spawn(c.P, start, 0.35f, life, 0.6f, Shapes.Void, false);
-                        p.Frame = delegate (Zone zz) { Chase(zz, 18f); };
-                        p.Tick = delegate (Zone zz)
+                        p.Frame = delegate (Zone z) { Chase(z, 18f); };
+                        p.Tick = delegate (Zone z)
                         {
-                            Player t = NearestFoe(zz.Team, zz.Pos, 1.4f);
+                            Player t = NearestFoe(z.Team, z.Pos, 1.4f);
                             if (t == null) return;
-                            Bolt.Spawn(zz.Pos, zz.Owner.transform.position, Shapes.Blood, 0.08f, 0.3f, 0.25f);
-                            if (zz.Mine) Hurt(t, dmg, zz.Owner, zz.Pos);
-                            if (Alive(zz.Owner)) zz.Owner.data.healthHandler.Heal(dmg);
+                            Bolt.Spawn(z.Pos, z.Owner.transform.position, Shapes.Blood, 0.08f, 0.3f, 0.25f);
+                            if (z.Mine) Hurt(t, dmg, z.Owner, z.Pos);
+                            if (Alive(z.Owner)) z.Owner.data.healthHandler.Heal(dmg);
                         };
                         break;
                     case Pet.Ghost: // slow drifter - silences what's near
                         p = Zone.Spawn(c.P, start, 0.8f, life, 1f, Color.white, false);
-                        p.Frame = delegate (Zone zz) { Chase(zz, 8f); };
-                        p.Tick = delegate (Zone zz)
+                        p.Frame = delegate (Zone z) { Chase(z, 8f); };
+                        p.Tick = delegate (Zone z)
                         {
-                            Player t = NearestFoe(zz.Team, zz.Pos, 1.8f);
+                            Player t = NearestFoe(z.Team, z.Pos, 1.8f);
                             if (t == null) return;
                             Ring.Spawn(t.transform.position, 2f, Shapes.Void, true);
                             Safety.Silence(t, 1f);
-                            if (zz.Mine) Hurt(t, dmg, zz.Owner, zz.Pos);
+                            if (z.Mine) Hurt(t, dmg, z.Owner, z.Pos);
                         };
                         break;
                     case Pet.Orbiter: // tight little spinner - useless at range, lethal in your face
                         p = Zone.Spawn(c.P, start, 0.8f, life, 0.3f, new Color(0.6f, 0.5f, 0.4f), false);
-                        p.Frame = delegate (Zone zz) { Circle(zz, 2.8f, 4f, phase); };
-                        p.Tick = delegate (Zone zz)
+                        p.Frame = delegate (Zone z) { Circle(z, 2.8f, 4f, phase); };
+                        p.Tick = delegate (Zone z)
                         {
-                            if (!zz.Mine) return;
-                            foreach (Player t in FoesNear(zz.Team, zz.Pos, 1.4f))
+                            if (!z.Mine) return;
+                            foreach (Player t in FoesNear(z.Team, z.Pos, 1.4f))
                             {
-                                Hurt(t, dmg, zz.Owner, zz.Pos);
-                                Kick(t.data.healthHandler, ((Vector2)t.transform.position - zz.Pos).normalized * 25f);
+                                Hurt(t, dmg, z.Owner, z.Pos);
+                                Kick(t.data.healthHandler, ((Vector2)t.transform.position - z.Pos).normalized * 25f);
                             }
                         };
                         break;
                     default: // small holy angel - hovers, mends you, and smites the nearest foe
                         p = Zone.Spawn(c.P, start, 0.6f, life, 2.5f, Shapes.Holy, false);
-                        p.Frame = delegate (Zone zz) { Hover(zz, new Vector2(0f, 3.2f)); };
-                        p.Tick = delegate (Zone zz)
+                        p.Frame = delegate (Zone z) { Hover(z, new Vector2(0f, 3.2f)); };
+                        p.Tick = delegate (Zone z)
                         {
-                            if (Alive(zz.Owner)) zz.Owner.data.healthHandler.Heal(dmg * 0.5f);
-                            Player t = NearestFoe(zz.Team, zz.Pos, 16f);
+                            if (Alive(z.Owner)) z.Owner.data.healthHandler.Heal(dmg * 0.5f);
+                            Player t = NearestFoe(z.Team, z.Pos, 16f);
                             if (t == null) return;
                             Vector2 at = t.transform.position;
                             Bolt.Spawn(at + Vector2.up * 35f, at, Shapes.Holy, 0.4f, 2f, 0.3f);
-                            Blast(zz.Owner, zz.Mine, at, dmg, 2.5f, Shapes.Holy, 0.4f);
+                            Blast(z.Owner, z.Mine, at, dmg, 2.5f, Shapes.Holy, 0.4f);
                         };
                         break;
                 }
@@ -2333,25 +2329,25 @@ namespace AbsurdArsenal
             Zone w = Zone.Spawn(src, from, radius, life, 0f, color, false);
             // A zero direction falls back to flying right.
             Vector2 v = (dir == Vector2.zero ? Vector2.right : dir.normalized) * speed;
-            w.Frame = delegate (Zone zz)
+            w.Frame = delegate (Zone z)
             {
                 float dt = Time.deltaTime;
                 if (homing > 0f)
                 {
-                    Player t = NearestFoe(zz.Team, zz.Pos, 35f);
+                    Player t = NearestFoe(z.Team, z.Pos, 35f);
                     // Each frame turns the velocity at most `homing` degrees per second toward the
                     // nearest foe within 35. The length change of 0 keeps the speed fixed.
-                    if (t != null) v = Vector3.RotateTowards(v, ((Vector2)t.transform.position - zz.Pos).normalized * speed, homing * Mathf.Deg2Rad * dt, 0f);
+                    if (t != null) v = Vector3.RotateTowards(v, ((Vector2)t.transform.position - z.Pos).normalized * speed, homing * Mathf.Deg2Rad * dt, 0f);
                 }
-                zz.transform.position = zz.Pos + v * dt;
-                if (trail != null) trail(zz);
+                z.transform.position = z.Pos + v * dt;
+                if (trail != null) trail(z);
                 // Hit people AND walls/floor - walls only after the first moment, so it never
                 // detonates on itself right at launch.
-                if (FoesNear(zz.Team, zz.Pos, radius + 0.7f).Count > 0 || (zz.Age > 0.12f && HitsWall(zz.Pos, radius * 0.6f))) zz.Finish();
+                if (FoesNear(z.Team, z.Pos, radius + 0.7f).Count > 0 || (z.Age > 0.12f && HitsWall(z.Pos, radius * 0.6f))) z.Finish();
             };
             // boom runs on every client that runs the orb. Each boom handler must gate its own
             // damage.
-            w.OnEnd = delegate (Zone zz) { boom(zz.Pos); };
+            w.OnEnd = delegate (Zone z) { boom(z.Pos); };
         }
 
         // Fireball: a projectile along aim that blows up and leaves a burning patch.
@@ -2414,14 +2410,14 @@ namespace AbsurdArsenal
                 float nextPull = 0f;
                 Orb(src, c.Pos + Aim(c) * 1.5f, Aim(c), 9f, 1.1f, 3f, Shapes.Void, 0f,
                     delegate (Vector2 at) { Detonate(Bomb.Void, src, at, f * 1.5f, 7f); },
-                    delegate (Zone zz)
+                    delegate (Zone z)
                     {
                         if (Time.time < nextPull) return;
                         nextPull = Time.time + 0.25f;
-                        Ring.Spawn(zz.Pos, 6f, Shapes.Void);
-                        if (!zz.Mine) return;
-                        foreach (Player p in FoesNear(zz.Team, zz.Pos, 6f))
-                            Kick(p.data.healthHandler, (zz.Pos - (Vector2)p.transform.position).normalized * f * 0.25f);
+                        Ring.Spawn(z.Pos, 6f, Shapes.Void);
+                        if (!z.Mine) return;
+                        foreach (Player p in FoesNear(z.Team, z.Pos, 6f))
+                            Kick(p.data.healthHandler, (z.Pos - (Vector2)p.transform.position).normalized * f * 0.25f);
                     });
             };
         }
@@ -2437,14 +2433,14 @@ namespace AbsurdArsenal
                 float nextZap = 0f;
                 Orb(src, c.Pos + Aim(c) * 1.5f, Aim(c), 11f, 0.9f, 3f, Shapes.Volt, 0f,
                     delegate (Vector2 at) { Detonate(Bomb.Shock, src, at, d * 1.5f, 4f); },
-                    delegate (Zone zz)
+                    delegate (Zone z)
                     {
                         if (Time.time < nextZap) return;
                         nextZap = Time.time + 0.3f;
-                        Player t = NearestFoe(zz.Team, zz.Pos, 7f);
+                        Player t = NearestFoe(z.Team, z.Pos, 7f);
                         if (t == null) return;
-                        Bolt.Spawn(zz.Pos, t.transform.position, Shapes.Volt, 0.15f, 0.8f, 0.25f);
-                        if (zz.Mine) Hurt(t, d * 0.3f, zz.Owner, zz.Pos);
+                        Bolt.Spawn(z.Pos, t.transform.position, Shapes.Volt, 0.15f, 0.8f, 0.25f);
+                        if (z.Mine) Hurt(t, d * 0.3f, z.Owner, z.Pos);
                     });
             };
         }
@@ -2461,16 +2457,16 @@ namespace AbsurdArsenal
             imp.Sides = 8;
             imp.Star = true;
             imp.Spin = 9f;
-            imp.Frame = delegate (Zone zz)
+            imp.Frame = delegate (Zone z)
             {
-                Player t = NearestFoe(zz.Team, zz.Pos, 45f);
-                Vector2 goal = t != null ? (Vector2)t.transform.position : zz.Pos;
+                Player t = NearestFoe(z.Team, z.Pos, 45f);
+                Vector2 goal = t != null ? (Vector2)t.transform.position : z.Pos;
                 // The imp runs at 13 per second toward the nearest foe within 45 and stands still
                 // when there is none.
-                zz.transform.position = Vector2.MoveTowards(zz.Pos, goal, 13f * Time.deltaTime);
-                if (zz.Age > 0.4f && NearestFoe(zz.Team, zz.Pos, 1.6f) != null) zz.Finish();
+                z.transform.position = Vector2.MoveTowards(z.Pos, goal, 13f * Time.deltaTime);
+                if (z.Age > 0.4f && NearestFoe(z.Team, z.Pos, 1.6f) != null) z.Finish();
             };
-            imp.OnEnd = delegate (Zone zz) { Blast(zz.Owner, zz.Mine, zz.Pos, dmg, 4f, Shapes.Fire); };
+            imp.OnEnd = delegate (Zone z) { Blast(z.Owner, z.Mine, z.Pos, dmg, 4f, Shapes.Fire); };
             Fx.Poof(at, Color.red);
         }
 

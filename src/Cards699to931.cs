@@ -518,11 +518,6 @@ namespace AbsurdArsenal
         protected override int Slot => 799;
     }
 
-    /// <summary>
-    /// From here the class names go from three digits to four characters, with Card800 following
-    /// Card799. Sorting by name still keeps slot order, because every name has the same "Card"
-    /// prefix and a three-digit number.
-    /// </summary>
     public sealed class Card800 : PackCard
     {
         protected override int Slot => 800;

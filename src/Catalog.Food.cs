@@ -78,15 +78,8 @@ namespace AbsurdArsenal
                  R.Uncommon, Theme.NatureBrown).Hp(2).Dmg(.75).Move(.9).OnLand(Do.Stun(.3, 5)).Cd(3);
             New("Soggy Cereal", "You waited too long. Heal slow, shoot slow, bullets droop.",
                  R.Common, Theme.ColdBlue).Regen(5).Rate(1.15).BGrav(1.5);
-            {
-                // Each braced block scopes its own local d, so every card that needs Note can
-                // reuse the name d without a redeclaration error.
-                var d = New("Cereal With Water", "We're out of milk. Deranged damage. Bullets zigzag in horror.",
-                              R.Uncommon, Theme.ColdBlue).Dmg(1.3).Zigzag(.2);
-                // Note is called as a separate statement on the stored builder, instead of being
-                // chained as Bread Of Destiny does at the end of its chain.
-                d.Note("Why", "Would you");
-            }
+            New("Cereal With Water", "We're out of milk. Deranged damage. Bullets zigzag in horror.",
+                 R.Uncommon, Theme.ColdBlue).Dmg(1.3).Zigzag(.2).Note("Why", "Would you");
             New("Crunch Wrap", "A hexagon of protection. Blocks fold six saws around you.",
                  R.Uncommon, Theme.FirepowerYellow).BlockCd(.85).OnBlock(Do.SawBlades(6, 8, 2)).Cd(5);
             New("Protein Bar", "Tastes like drywall. +HP. Hits knock them back harder.",
@@ -107,19 +100,12 @@ namespace AbsurdArsenal
                  R.Common, Theme.FirepowerYellow).Tint(1f, .55f, .1f).Dmg(1.08).OnHit(.25, Do.Burn(6, 3)).Cd(1);
             New("Avocado Toast", "This is why you can't afford a house. +HP. Kills: brunch heal.",
                  R.Common, Theme.PoisonGreen).Hp(1.25).Move(.95).OnKill(Do.Heal(30));
-            {
-                var d = New("Sourdough Starter", "Named Gerald. Every 10s Gerald grows you a little. Regen.",
-                              R.Uncommon, Theme.NatureBrown).Regen(3).Hp(1.1)
-                                .Every(10, Do.Inflate(1.1, 9));
-                d.Note("Gerald", "Name");
-            }
+            New("Sourdough Starter", "Named Gerald. Every 10s Gerald grows you a little. Regen.",
+                 R.Uncommon, Theme.NatureBrown).Regen(3).Hp(1.1).Every(10, Do.Inflate(1.1, 9)).Note("Gerald", "Name");
             New("Gluten", "It's in everything. Enemies are bloated. Hits bloat them more.",
                  R.Common, Theme.FirepowerYellow).FoeSize(1.1).OnHit(.2, Do.ShrinkT(1.25, 3)).Cd(3);
-            {
-                var d = New("Bread Stapled To A Tree", "Why. Nobody knows. Hits nail them in place briefly.",
-                              R.Common, Theme.NatureBrown).Knock(1.5).OnHit(.15, Do.Freeze(.5)).Cd(3);
-                d.Note("Why", "Is it there");
-            }
+            New("Bread Stapled To A Tree", "Why. Nobody knows. Hits nail them in place briefly.",
+                 R.Common, Theme.NatureBrown).Knock(1.5).OnHit(.15, Do.Freeze(.5)).Cd(3).Note("Why", "Is it there");
             New("Sandwich In The Toaster", "Don't. Block sets everything nearby on fire.",
                  R.Uncommon, Theme.DestructiveRed).OnBlock(Do.Nova(20, 7), Do.Aura(15, 7, 2)).Cd(3);
             New("Fork In The Toaster", "Every 10s you electrocute yourself and arc to everyone nearby.",
@@ -193,11 +179,8 @@ namespace AbsurdArsenal
             New("Hot Dog Is A Taco", "Heresy. Every 10s you teleport. The old spot burns.",
                  R.Common, Theme.FirepowerYellow).Every(10, Do.Puddle(0, 10, 3, 3, Shapes.Fire), Do.Hop(10))
                  .Dmg(1.1);
-            {
-                var d = New("Pop-Tart, Unfrosted", "Why would they make this. Slight HP. That's it. Truly.",
-                              R.Common, Theme.TechWhite).Hp(1.08);
-                d.Note("Why", "Though");
-            }
+            New("Pop-Tart, Unfrosted", "Why would they make this. Slight HP. That's it. Truly.",
+                 R.Common, Theme.TechWhite).Hp(1.08).Note("Why", "Though");
             New("Molten Pop-Tart Center", "Touching it burns. Hit taken: the attacker catches fire.",
                  R.Uncommon, Theme.DestructiveRed).OnHurt(Do.Burn(10, 3), Do.Nova(10, 5)).Cd(1.5);
             New("Microwaved Fish", "Everyone in the building hates you. A permanent stink aura.",
@@ -211,11 +194,8 @@ namespace AbsurdArsenal
             // one of poison or heal.
             New("Sour Patch Cards", "First they're sour (hits poison). Then they're sweet (hits heal you).",
                  R.Common, Theme.PoisonGreen).OnHit(.25, Do.OneOf(Do.Poison(6, 3), Do.Heal(8))).Cd(1);
-            {
-                var d = New("Candy Corn", "Nobody likes it. Nobody can get rid of it. Respawn-ish HP.",
-                              R.Common, Theme.FirepowerYellow).Hp(1.15).OnLow(0.2, Do.HealPct(.2), Do.Say("it's still here"));
-                d.Note("Yes", "Unwanted");
-            }
+            New("Candy Corn", "Nobody likes it. Nobody can get rid of it. Respawn-ish HP.",
+                 R.Common, Theme.FirepowerYellow).Hp(1.15).OnLow(0.2, Do.HealPct(.2), Do.Say("it's still here")).Note("Yes", "Unwanted");
             New("Warheads Challenge", "Your face does a thing. Hits make THEIR face do a thing (stun).",
                  R.Common, Theme.PoisonGreen).OnHit(.15, Do.Freeze(.3)).Cd(2).Dmg(1.15);
             New("Pop Rocks And Soda", "Urban legend. On death: a huge fizzy explosion and fireworks.",

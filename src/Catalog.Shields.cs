@@ -205,9 +205,8 @@ namespace AbsurdArsenal {
             // TimeStop(2) is the two seconds the description promises.
             New("Time Stop", "Block stops time: every enemy near you is frozen for 2 seconds.", CardInfo.Rarity.Rare, CardThemeColor.CardThemeColorType.TechWhite)
                 .Legendary().OnBlock(Do.TimeStop(2)).Cd(12);
-            // Every card in this group passes CardInfo.Rarity.Rare and then calls Legendary(). In
-            // the code shown here, that call is the only thing that sets them apart from the
-            // ordinary rares above.
+            // Every card in this group passes CardInfo.Rarity.Rare and then calls Legendary(). That
+            // call is the only thing that sets them apart from the ordinary rares above.
             New("Black Sun", "A black sun hangs over you all round, dragging enemies in and burning them.", CardInfo.Rarity.Rare, CardThemeColor.CardThemeColorType.EvilPurple)
                 .Legendary().OnStart(Do.BlackSun(999, 20)).OnRevive(Do.BlackSun(999, 20));
             // The two SummonDragon calls are the "two dragons" of the description.

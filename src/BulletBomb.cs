@@ -22,10 +22,6 @@ namespace AbsurdArsenal
         /// <summary>Whether the glow has been added.</summary>
         private bool dressed;
 
-        public BulletBomb()
-        {
-        }
-
         private static readonly Dictionary<string, GameObject> Templates = new Dictionary<string, GameObject>();
 
         private static Color ColorOf(Bomb b)
@@ -76,10 +72,10 @@ namespace AbsurdArsenal
                 DontDestroyOnLoad(o);
                 // Parked far below the arena, out of view.
                 o.transform.position = new Vector3(0f, -10000f, 0f);
-                var self = o.AddComponent<BulletBomb>();
-                self.Kind = (int) kind;
-                self.A = a;
-                self.B = b;
+                var bomb = o.AddComponent<BulletBomb>();
+                bomb.Kind = (int) kind;
+                bomb.A = a;
+                bomb.B = b;
                 Templates[key] = o;
                 Application.quitting += () => quitting = true;
                 return o;

@@ -130,7 +130,7 @@ namespace AbsurdArsenal
                     {
                         break;
                     }
-                    Vector3 want = (Vector3)((Vector2)target.transform.position - (Vector2)transform.position).normalized * v.magnitude;
+                    Vector3 want = ((Vector2)target.transform.position - (Vector2)transform.position).normalized * v.magnitude;
                     // A max magnitude delta of 0 keeps the speed unchanged. With A = 180 at 60
                     // fps, the heading turns at most 3 degrees per frame.
                     move.velocity = Vector3.RotateTowards(v, want, A * Mathf.Deg2Rad * dt, 0f);
@@ -193,8 +193,8 @@ namespace AbsurdArsenal
                         if (target != null)
                         {
                             redirects++;
-                            move.velocity = (Vector3)(((Vector2)target.transform.position - (Vector2)transform.position).normalized
-                                * Mathf.Max(v.magnitude, baseSpeed) * 1.15f);
+                            move.velocity = ((Vector2)target.transform.position - (Vector2)transform.position).normalized
+                                * Mathf.Max(v.magnitude, baseSpeed) * 1.15f;
                             Fx.Burst(transform.position, 6, 5f, Color.cyan, 0.25f, 0.2f);
                         }
                     }
@@ -216,7 +216,7 @@ namespace AbsurdArsenal
                             float spd = Mathf.Clamp(baseSpeed, 8f, 28f);
                             Vector2 tangent = new Vector2(-off.y, off.x).normalized;
                             // Tangent plus a gentle radial pull to the ring radius B.
-                            move.velocity = (Vector3)(tangent * spd + off.normalized * (B - off.magnitude) * 5f);
+                            move.velocity = tangent * spd + off.normalized * (B - off.magnitude) * 5f;
                         }
                         else if (!turned)
                         {
@@ -228,7 +228,7 @@ namespace AbsurdArsenal
                             Vector2 dir = target != null
                                 ? ((Vector2)target.transform.position - (Vector2)transform.position).normalized
                                 : off.normalized;
-                            move.velocity = (Vector3)(dir * Mathf.Max(baseSpeed, 20f) * 1.5f);
+                            move.velocity = dir * Mathf.Max(baseSpeed, 20f) * 1.5f;
                             Fx.Burst(transform.position, 8, 7f, Color.cyan, 0.3f, 0.22f);
                         }
                     }

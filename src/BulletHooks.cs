@@ -80,22 +80,19 @@ namespace AbsurdArsenal
 					case Trail.Fire:
 					{
 						next = Time.time + 0.2f;
-						Zone z = Do.FieldAt(p, at, 1.4f, 1.6f, A, 0f, Shapes.Fire);
-						Quiet(z);
+						Quiet(Do.FieldAt(p, at, 1.4f, 1.6f, A, 0f, Shapes.Fire));
 						break;
 					}
 					case Trail.Frost:
 					{
 						next = Time.time + 0.22f;
-						Zone z = Do.FieldAt(p, at, 1.4f, 1.8f, 0f, A, Shapes.Ice);
-						Quiet(z);
+						Quiet(Do.FieldAt(p, at, 1.4f, 1.8f, 0f, A, Shapes.Ice));
 						break;
 					}
 					case Trail.Toxic:
 					{
 						next = Time.time + 0.22f;
-						Zone z = Do.FieldAt(p, at, 1.5f, 2.2f, A, 0.15f, Shapes.Toxic);
-						Quiet(z);
+						Quiet(Do.FieldAt(p, at, 1.5f, 2.2f, A, 0.15f, Shapes.Toxic));
 						break;
 					}
 					case Trail.Storm:
@@ -123,11 +120,10 @@ namespace AbsurdArsenal
 						Fx.Ambient(Fx.Family.Void, at, 4f, Shapes.Void);
 						if (mine) foreach (Player q in Do.FoesNear(p.teamID, at, 5f))
 						{
-							Player pl = q;
 							// This points from the foe to the shot, so foes are pulled toward it;
 							// A of 8 gives a force of 2.
-							Vector2 away = (at - (Vector2)q.transform.position);
-							Do.Shove(pl, away.normalized * A * 0.25f);
+							Vector2 pull = at - (Vector2)q.transform.position;
+							Do.Shove(q, pull.normalized * A * 0.25f);
 						}
 						break;
 					}

@@ -70,7 +70,7 @@ namespace AbsurdArsenal
 		void Update()
 		{
 			// The parked template has no parent, so only copies attached to a shot ever run.
-			if (base.transform.parent == null) return;
+			if (transform.parent == null) return;
 			if (attack == null) attack = GetComponentInParent<SpawnedAttack>();
 			if (move == null) move = GetComponentInParent<MoveTransform>();
 			Player p = attack != null ? attack.spawner : null;
@@ -92,33 +92,33 @@ namespace AbsurdArsenal
 					if (age < Delay || Time.time < next) return;
 					next = Time.time + 0.16f;
 					Vector2 perp = Vector2.Perpendicular(fwd);
-					Do.Shards(p, (Vector2)transform.position, perp, 1, 0f, speed * 0.8f, (ShardHit)Effect, Damage, false, 0);
-					Do.Shards(p, (Vector2)transform.position, -perp, 1, 0f, speed * 0.8f, (ShardHit)Effect, Damage, false, 0);
+					Do.Shards(p, transform.position, perp, 1, 0f, speed * 0.8f, (ShardHit)Effect, Damage, false, 0);
+					Do.Shards(p, transform.position, -perp, 1, 0f, speed * 0.8f, (ShardHit)Effect, Damage, false, 0);
 					return;
 				}
 				if (done || age < Delay) return;
 				// Set before spawning, so the burst happens once even if spawning throws.
 				done = true;
-				Fx.Burst((Vector2)transform.position, 10, 6f, ColorOf((ShardHit)Effect));
-				Fx.Flash((Vector2)transform.position, 1.4f, ColorOf((ShardHit)Effect), 0.15f, false);
+				Fx.Burst(transform.position, 10, 6f, ColorOf((ShardHit)Effect));
+				Fx.Flash(transform.position, 1.4f, ColorOf((ShardHit)Effect), 0.15f, false);
 				// The spread angle sets the pattern; Homing also passes the homing flag and
 				// Fractal passes 1 as the last argument.
 				switch ((SplitPattern)Pattern)
 				{
 					case SplitPattern.Fan:
-						Do.Shards(p, (Vector2)transform.position, fwd, Count, 30f, speed, (ShardHit)Effect, Damage, false, 0);
+						Do.Shards(p, transform.position, fwd, Count, 30f, speed, (ShardHit)Effect, Damage, false, 0);
 						break;
 					case SplitPattern.Wide:
-						Do.Shards(p, (Vector2)transform.position, fwd, Count, 90f, speed, (ShardHit)Effect, Damage, false, 0);
+						Do.Shards(p, transform.position, fwd, Count, 90f, speed, (ShardHit)Effect, Damage, false, 0);
 						break;
 					case SplitPattern.Ring:
-						Do.Shards(p, (Vector2)transform.position, fwd, Count, 360f, speed, (ShardHit)Effect, Damage, false, 0);
+						Do.Shards(p, transform.position, fwd, Count, 360f, speed, (ShardHit)Effect, Damage, false, 0);
 						break;
 					case SplitPattern.Homing:
-						Do.Shards(p, (Vector2)transform.position, fwd, Count, 70f, speed, (ShardHit)Effect, Damage, true, 0);
+						Do.Shards(p, transform.position, fwd, Count, 70f, speed, (ShardHit)Effect, Damage, true, 0);
 						break;
 					case SplitPattern.Fractal:
-						Do.Shards(p, (Vector2)transform.position, fwd, Count, 40f, speed, (ShardHit)Effect, Damage, false, 1);
+						Do.Shards(p, transform.position, fwd, Count, 40f, speed, (ShardHit)Effect, Damage, false, 1);
 						break;
 				}
 			}

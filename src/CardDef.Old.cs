@@ -117,7 +117,7 @@ namespace AbsurdArsenal
         public CardDef Phase() => G(g => g.ignoreWalls = true).Stat(true, "Yes", "Through walls");
         public CardDef Unblockable() => G(g => g.unblockable = true).Stat(true, "Yes", "Unblockable");
         public CardDef NoAuto() => G(g => g.dontAllowAutoFire = true).Stat(false, "Yes", "Semi-auto only");
-        public CardDef Tint(float r, float g2, float b2) => G(g => g.projectileColor = new Color(r, g2, b2));
+        public CardDef Tint(float red, float green, float blue) => G(g => g.projectileColor = new Color(red, green, blue));
 
         // Flight paths are attached to the bullet as extra components.
         public CardDef Homing(double turn = 200) => Fly(Flight.Homing, turn, 0).Stat(true, "Yes", "Homing bullets");
@@ -142,7 +142,7 @@ namespace AbsurdArsenal
         /// </summary>
         public CardDef Life(double a) => P(s => s.lifeSteal = (float)a).Stat(a > 0, "+" + Math.Round(a * 100) + "%", "Lifesteal");
         public CardDef Respawns(int n) => P(s => s.respawns = n).Stat(n > 0, Num(n), "Respawns");
-        public CardDef Dot(double s2) => P(s => s.secondsToTakeDamageOver = (float)s2).Stat(s2 > 0, Num(s2) + "s", "Damage spread over");
+        public CardDef Dot(double seconds) => P(s => s.secondsToTakeDamageOver = (float)seconds).Stat(seconds > 0, Num(seconds) + "s", "Damage spread over");
         public CardDef AutoReload() => P(s => s.automaticReload = true).Stat(true, "Yes", "Auto reload");
 
         public CardDef BlockCd(double m) => B(b => b.cdMultiplier = (float)m).Stat(m < 1, Pct(m), "Block cooldown");
@@ -213,13 +213,12 @@ namespace AbsurdArsenal
         {
             // Order here is the order entries appear in objectsToSpawn.
             attachments.Add(template);
-            var all = attachments;
             // Every Attach call adds its own wrapper, and each wrapper rebuilds the array from the
             // shared list. The wrapper from the last Attach runs last and leaves all attachments
             // in place.
             return G(g => g.objectsToSpawn = BulletFx.Offline
                 ? new ObjectsToSpawn[0]
-                : System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(all, t => new ObjectsToSpawn
+                : System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(attachments, t => new ObjectsToSpawn
                       { AddToProjectile = t(), numberOfSpawns = 0 })));
         }
         private CardDef Fly(Flight kind, double a, double b) => Attach(() => BulletFx.Template(kind, (float)a, (float)b));

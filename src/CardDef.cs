@@ -128,7 +128,7 @@ public sealed class CardDef
     public CardDef Phase() => G(g => g.ignoreWalls = true).Stat(true, "Yes", "Through walls");
     public CardDef Unblockable() => G(g => g.unblockable = true).Stat(true, "Yes", "Unblockable");
     public CardDef NoAuto() => G(g => g.dontAllowAutoFire = true).Stat(false, "Yes", "Semi-auto only");
-    public CardDef Tint(float r, float g2, float b2) => G(g => g.projectileColor = new Color(r, g2, b2, 1f));
+    public CardDef Tint(float red, float green, float blue) => G(g => g.projectileColor = new Color(red, green, blue, 1f));
 
     public CardDef Hp(double m) => P(s => s.health = (float)m).Stat(m > 1, Pct(m), "Health");
     public CardDef Move(double m) => P(s => s.movementSpeed = (float)m).Stat(m > 1, Pct(m), "Move speed");
@@ -139,7 +139,7 @@ public sealed class CardDef
     public CardDef Regen(double v) => P(s => s.regen = (float)v).Stat(v > 0, Num(v) + "/s", "Regen");
     public CardDef Life(double a) => P(s => s.lifeSteal = (float)a).Stat(a > 0, "+" + Math.Round(a * 100) + "%", "Lifesteal");
     public CardDef Respawns(int n) => P(s => s.respawns = n).Stat(n > 0, Num(n), "Respawns");
-    public CardDef Dot(double s2) => P(s => s.secondsToTakeDamageOver = (float)s2).Stat(s2 > 0, Num(s2) + "s", "Damage spread over");
+    public CardDef Dot(double seconds) => P(s => s.secondsToTakeDamageOver = (float)seconds).Stat(seconds > 0, Num(seconds) + "s", "Damage spread over");
     public CardDef AutoReload() => P(s => s.automaticReload = true).Stat(true, "Yes", "Auto reload");
 
     public CardDef BlockCd(double m) => B(b => b.cdMultiplier = (float)m).Stat(m < 1, Pct(m), "Block cooldown");
@@ -215,12 +215,11 @@ public sealed class CardDef
     internal CardDef Attach(Func<GameObject> template)
     {
         attachments.Add(template);
-        var all = attachments;
         // Templates are invoked each time Setup runs, so each run gets new objects. When offline,
         // no spawns are set at all.
         return G(g => g.objectsToSpawn = BulletFx.Offline
             ? Array.Empty<ObjectsToSpawn>()
-            : all.Select(t => new ObjectsToSpawn { AddToProjectile = t(), numberOfSpawns = 0 }).ToArray());
+            : attachments.Select(t => new ObjectsToSpawn { AddToProjectile = t(), numberOfSpawns = 0 }).ToArray());
     }
 
     // One builder for every steering card: each is its pattern and two numbers.

@@ -331,7 +331,7 @@ namespace AbsurdArsenal
                 Fx.Flash(at, 60f, new Color(c.r, c.g, c.b, 0.55f), 0.9f, false);  // screen wash
                 Ring.Spawn(at, 35f, c, false);
                 for (var i = 0; i < 80; i++)                                       // pre-fill so it's raining from frame 0
-                    Fx.Glow((Vector2)cam.ViewportToWorldPoint(new Vector3(UnityEngine.Random.value, UnityEngine.Random.value, 10f)),
+                    Fx.Glow(cam.ViewportToWorldPoint(new Vector3(UnityEngine.Random.value, UnityEngine.Random.value, 10f)),
                         UnityEngine.Random.insideUnitCircle * 3f, UnityEngine.Random.Range(0.6f, 1.4f), UnityEngine.Random.Range(0.3f, 0.7f), c);
             }
         }

@@ -60,8 +60,7 @@ namespace AbsurdArsenal
             {
                 h.line = Shapes.Line(go, color, 0.12f, 48, true, false);
                 // Faint glow rather than a solid blob hiding the player.
-                Glowing g = Glowing.Add(go, color, radius, 6f, false);
-                g.GlowAlpha = 0.18f;
+                Glowing.Add(go, color, radius, 6f, false).GlowAlpha = 0.18f;
             }
             else
             {

@@ -266,9 +266,9 @@ namespace AbsurdArsenal
                 case Family.Void:
                     // Implodes — travels toward the core.
                     UnityEngine.Vector2 from = center + Dir() * r * R(0.9f, 1.2f);
-                    float vl = R(0.35f, 0.6f);
+                    float life = R(0.35f, 0.6f);
                     // The velocity is set so the particle reaches the core just as its life ends.
-                    Spark(from, (center - from) / vl, vl, R(0.15f, 0.3f), Mix(c, UnityEngine.Color.white, R(0f, 0.4f)));
+                    Spark(from, (center - from) / life, life, R(0.15f, 0.3f), Mix(c, UnityEngine.Color.white, R(0f, 0.4f)));
                     break;
                 case Family.Holy:
                     Glow(p, UnityEngine.Vector2.up * R(0.2f, 0.8f), R(0.3f, 0.7f), R(0.15f, 0.35f), Hot(c));
@@ -682,10 +682,10 @@ namespace AbsurdArsenal
             age += Time.deltaTime;
             if (age >= life) { Destroy(gameObject); return; }
             float s = age / life;
-            Vector3 base0 = follow != null ? follow.position + offset : transform.position;
+            Vector3 anchor = follow != null ? follow.position + offset : transform.position;
             // Both branches move the text by a total of rise over its life. The unfollowed branch
             // adds rise × dt / life each frame.
-            if (follow != null) transform.position = new Vector3(base0.x, base0.y + rise * s, -1f);
+            if (follow != null) transform.position = new Vector3(anchor.x, anchor.y + rise * s, -1f);
             else transform.position += Vector3.up * rise * Time.deltaTime / life;
             Apply(s);
         }

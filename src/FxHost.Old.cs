@@ -134,7 +134,7 @@ namespace AbsurdArsenal
         {
             // The indexes arrive over the network, so they are bounds-checked before anything is
             // looked up.
-            if (cardIndex < 0 || cardIndex >= Catalog.All.Count()) return;
+            if (cardIndex < 0 || cardIndex >= Catalog.All.Count) return;
             var rules = Catalog.All[cardIndex].Rules;
             if (ruleIndex < 0 || ruleIndex >= rules.Count) return;
             var p = PlayerManager.instance.players.FirstOrDefault(x => x != null && x.playerID == playerId);

@@ -177,7 +177,7 @@ namespace AbsurdArsenal
         {
             // Indices come from another machine, so they are range-checked against the local
             // catalogue before use.
-            if (cardIndex < 0 || cardIndex >= Catalog.All.Count()) return;
+            if (cardIndex < 0 || cardIndex >= Catalog.All.Count) return;
             if (ruleIndex < 0 || ruleIndex >= Catalog.All[cardIndex].Rules.Count) return;
             var p = PlayerManager.instance.players.FirstOrDefault(x => x != null && x.playerID == playerId);
             if (p == null) return;

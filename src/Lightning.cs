@@ -38,10 +38,10 @@ namespace AbsurdArsenal
                 }
                 l.SetPosition(i, p);
             }
-            Bolt b2 = go.AddComponent<Bolt>();
-            b2.line = l;
-            b2.life = life;
-            b2.width = width;
+            Bolt bolt = go.AddComponent<Bolt>();
+            bolt.line = l;
+            bolt.life = life;
+            bolt.width = width;
 
             // A second, wider pass underneath makes it read as a discharge.
             try
@@ -57,7 +57,7 @@ namespace AbsurdArsenal
                 g.widthMultiplier = width * 4f;
                 g.startColor = g.endColor = new Color(color.r, color.g, color.b, 0.45f);
                 g.sortingOrder = 99;
-                b2.glow = g;
+                bolt.glow = g;
                 // Whitens the core halfway so it stands out against the colored glow.
                 l.startColor = l.endColor = Color.Lerp(color, Color.white, 0.5f);
 
@@ -247,8 +247,7 @@ namespace AbsurdArsenal
                 go.transform.SetParent(transform, false);
                 blades[i] = Shapes.Line(go, color, 0.12f, 16, true, false);
                 if (blades[i] != null) Shapes.Polygon(blades[i], 0.6f, 8, 0f, true);
-                Glowing g = Glowing.Add(go, color, 0.5f, 6f, true);
-                g.GlowAlpha = 0.35f;
+                Glowing.Add(go, color, 0.5f, 6f, true).GlowAlpha = 0.35f;
             }
         }
 
@@ -271,10 +270,10 @@ namespace AbsurdArsenal
                     foreach (Player f in Do.FoesNear(Zone.Team, pos, 1.2f))
                     {
                         const float cooldown = 0.4f;
-                        float done;
+                        float readyAt;
                         // The cooldown is per player and shared by all blades, so overlapping
                         // blades still hit a foe at most once per 0.4s.
-                        if (!nextCut.TryGetValue(f, out done) || Time.time >= done)
+                        if (!nextCut.TryGetValue(f, out readyAt) || Time.time >= readyAt)
                         {
                             nextCut[f] = Time.time + cooldown;
                             Do.Hurt(f, Damage, Zone.Owner, pos);

@@ -72,12 +72,12 @@ namespace AbsurdArsenal
             {
                 try
                 {
-                    string[] line = pool[r.Next(pool.Length)].Split('|');
+                    string[] parts = pool[r.Next(pool.Length)].Split('|');
                     // Viewport x falls in 0.2–0.8 and y in 0.25–0.75, keeping each ad's centre in
                     // the middle of the screen.
                     Spawn(new UnityEngine.Vector2(0.2f + 0.6f * (float)r.NextDouble(),
-                        0.25f + 0.5f * (float)r.NextDouble()), line[0],
-                        line.Length > 1 ? line[1] : "", seconds + i * 0.15f, i);
+                        0.25f + 0.5f * (float)r.NextDouble()), parts[0],
+                        parts.Length > 1 ? parts[1] : "", seconds + i * 0.15f, i);
                 }
                 catch (System.Exception e)
                 {
@@ -90,7 +90,6 @@ namespace AbsurdArsenal
         private UnityEngine.Vector2 viewport;
         private float born;
         private float end;
-        private float scale;
         private Transform root;
 
         private static void Spawn(UnityEngine.Vector2 vp, string title, string body, float seconds, int layer)

@@ -10,7 +10,7 @@ namespace AbsurdArsenal
         private const BindingFlags AllFields = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>
-        /// Keys are method names as returned by Factory; unknown names score 0.
+        /// Keys are method names as returned by FactoryName; unknown names score 0.
         /// </summary>
         private static readonly Dictionary<string, int> ActWeights = new Dictionary<string, int>
         {
@@ -34,7 +34,7 @@ namespace AbsurdArsenal
 
         // Name of the method behind an action, with the compiler's lambda brackets and a property
         // getter's "get_" prefix stripped.
-        private static string Factory(Delegate d)
+        private static string FactoryName(Delegate d)
         {
             // For example, "<Meteor>b__0" becomes "Meteor" and "get_Rain" becomes "Rain".
             string n = d.Method.Name;
@@ -61,7 +61,7 @@ namespace AbsurdArsenal
             {
                 return 0;
             }
-            int score = ActWeights.TryGetValue(Factory(a), out int w) ? w : 0;
+            int score = ActWeights.TryGetValue(FactoryName(a), out int w) ? w : 0;
             object target = a.Target;
             if (target == null)
             {
@@ -120,18 +120,18 @@ namespace AbsurdArsenal
             }
             foreach (Rule r in d.Rules)
             {
-                int racts = 0;
+                int ruleScore = 0;
                 foreach (Act a in r.Acts)
                 {
-                    racts += ActScore(a, 0);
+                    ruleScore += ActScore(a, 0);
                 }
                 // A frequent rule with at least 2 points gets +1. For example, two 1-point acts
                 // every 5 s score 3.
-                if (r.When == When.Every && r.Value < 7f && racts >= 2)
+                if (r.When == When.Every && r.Value < 7f && ruleScore >= 2)
                 {
-                    racts += 1; // a frequent rhythmic barrage
+                    ruleScore += 1; // a frequent rhythmic barrage
                 }
-                score += racts;
+                score += ruleScore;
             }
             return score;
         }

@@ -64,17 +64,17 @@ namespace AbsurdArsenal
             var go = new GameObject("ARSNL_Bolt");
             // Only shocks go jagged. Everything else is straight, and should read as
             // straight: a kinked laser is not a laser, it is a worse-looking lightning.
-            var length = jitter <= 0f ? 2 : Mathf.Clamp((int)(Vector2.Distance(a, b) / 1.2f) + 2, 2, 48);
-            var l = Shapes.Line(go, color, width, length, false, true);
+            var points = jitter <= 0f ? 2 : Mathf.Clamp((int)(Vector2.Distance(a, b) / 1.2f) + 2, 2, 48);
+            var l = Shapes.Line(go, color, width, points, false, true);
             if (l == null) { Destroy(go); return; }
             var perp = Vector2.Perpendicular((b - a).normalized);
-            for (var i = 0; i < length; i++)
+            for (var i = 0; i < points; i++)
             {
-                // length is at least 2, so the divisor is never zero. The endpoints skip the
+                // points is at least 2, so the divisor is never zero. The endpoints skip the
                 // jitter and land exactly on a and b.
-                var t = (float)i / (length - 1);
+                var t = (float)i / (points - 1);
                 var p = Vector2.Lerp(a, b, t);
-                if (i > 0 && i < length - 1) p += perp * UnityEngine.Random.Range(-0.5f, 0.5f) * jitter;
+                if (i > 0 && i < points - 1) p += perp * UnityEngine.Random.Range(-0.5f, 0.5f) * jitter;
                 l.SetPosition(i, p);
             }
             var bolt = go.AddComponent<Bolt>();

@@ -53,8 +53,8 @@ namespace AbsurdArsenal
             for (int i = 0; i < n; i++)
             {
                 float a = phase + i * Mathf.PI * 2f / n;
-                float rr = star && i % 2 == 1 ? r * 0.45f : r;
-                l.SetPosition(i, new Vector3(Mathf.Cos(a) * rr, Mathf.Sin(a) * rr, 0f));
+                float vertexRadius = star && i % 2 == 1 ? r * 0.45f : r;
+                l.SetPosition(i, new Vector3(Mathf.Cos(a) * vertexRadius, Mathf.Sin(a) * vertexRadius, 0f));
             }
         }
 

@@ -102,12 +102,11 @@ namespace AbsurdArsenal
                 CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.NatureBrown)
                 .OnLow(0.4, Do.RearmBlock, Do.HealPct(0.2), Do.SawBlades(4, 10, 5));
 
-            // Here Puddle is given float literals (3.5f), while Clogged Toilet passes plain
-            // numbers. Jumps(3) and Jump(1.3) are separate calls, one setting a count and the
-            // other a multiplier.
+            // Jumps(3) and Jump(1.3) are separate calls, one setting a count and the other a
+            // multiplier.
             New("Floor Is Lava", "The floor burns. Every landing spawns lava. Air is safe.",
                 CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.FirepowerYellow)
-                .OnLand(Do.Puddle(0, 12, 3.5f, 3, Shapes.Fire), Do.HurtSelf(3, false)).Cd(1).Jumps(3).Jump(1.3);
+                .OnLand(Do.Puddle(0, 12, 3.5, 3, Shapes.Fire), Do.HurtSelf(3, false)).Cd(1).Jumps(3).Jump(1.3);
 
             New("Slipper Throw", "Your mother's aim. Homing slippers with huge knockback.",
                 CardInfo.Rarity.Rare, CardThemeColor.CardThemeColorType.MagicPink)
@@ -136,11 +135,11 @@ namespace AbsurdArsenal
                 CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.ColdBlue)
                 .BlockHeal(14).BlockCd(0.95).OnBlock(Do.Frost(0.5, 7)).Cd(2);
 
-            // SayAny takes an array of lines, and the description's "a thought won't leave" refers
+            // SayAny takes several lines, and the description's "a thought won't leave" refers
             // to these lines.
             New("3AM Thoughts", "Every 20s a thought won't leave: you stun yourself and the nearest.",
                 CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.EvilPurple)
-                .Every(20, Do.Freeze(0.6), Do.SayAny(new[] { "remember that thing from 2012", "do fish know they're wet", "you left the oven on" })).Dmg(1.15);
+                .Every(20, Do.Freeze(0.6), Do.SayAny("remember that thing from 2012", "do fish know they're wet", "you left the oven on")).Dmg(1.15);
 
             // The 0.5 in the three-argument Every is the "50% chance" the description states. When
             // it succeeds, the self-hurt, nova and aura all fire in one tick.
@@ -263,7 +262,7 @@ namespace AbsurdArsenal
 
             New("Dad Joke", "Every 22s a groan-worthy joke: everyone is slowed by the cringe.",
                 CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.TechWhite)
-                .Every(22, Do.Frost(0.6, 99), Do.SayAny(new[] { "hi hungry, I'm dad", "why did the bullet cross the map", "that's my boy" }));
+                .Every(22, Do.Frost(0.6, 99), Do.SayAny("hi hungry, I'm dad", "why did the bullet cross the map", "that's my boy"));
 
             New("Baby On Board", "Enemies should slow down. Hits remind them (slow).",
                 CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.MagicPink)
@@ -311,7 +310,7 @@ namespace AbsurdArsenal
             // reload comes from the separate Reload(0.9), not from the timer.
             New("Shower Thoughts", "Every 21s, an epiphany: reload faster, and a 4s damage boost.",
                 CardInfo.Rarity.Common, CardThemeColor.CardThemeColorType.ColdBlue)
-                .Every(21, Do.BuffDmg(1.4, 4), Do.SayAny(new[] { "your stomach thinks all potatoes are mashed", "nothing is on fire, fire is on things" })).Reload(0.9);
+                .Every(21, Do.BuffDmg(1.4, 4), Do.SayAny("your stomach thinks all potatoes are mashed", "nothing is on fire, fire is on things")).Reload(0.9);
 
             New("Lost Sock Odyssey", "Bullets vanish through portals and come back from orbit.",
                 CardInfo.Rarity.Uncommon, CardThemeColor.CardThemeColorType.ColdBlue)

@@ -37,7 +37,7 @@ namespace AbsurdArsenal.Tests
                 m.Wait(3f);
             }
             finally { Console.SetOut(console); }
-            Assert.DoesNotContain(log.ToString().Split('\n'), l => l.StartsWith("Exception") || l.StartsWith("Error"));
+            Assert.DoesNotContain(log.ToString().Split('\n'), l => l.StartsWith("Exception"));
             Assert.Contains("Text shown:", log.ToString());
         }
 

@@ -35,11 +35,11 @@ namespace AbsurdArsenal.Tests
         [Fact]
         public void RegisteredCardsCarryTheirCatalogueEntries()
         {
-            var cards = Match.Start();
+            var m = Match.Start();
             for (int i = 0; i < Catalog.All.Count; i++)
             {
                 var d = Catalog.All[i];
-                var c = cards.Card(i.ToString());
+                var c = m.Card(i.ToString());
                 Assert.Equal((d.Name, d.Desc, d.Rarity, d.Theme), (c.cardName, c.cardDestription, c.rarity, c.colorTheme));
                 Assert.Equal(d.Stats.Select(s => s.amount + " " + s.stat), c.cardStats.Select(s => s.amount + " " + s.stat));
                 Assert.Equal(!d.Single, c.allowMultiple);

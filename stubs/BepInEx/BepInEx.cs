@@ -36,6 +36,5 @@ namespace BepInEx.Logging
         readonly string source;
         public ManualLogSource(string source) => this.source = source;
         public void LogError(object data) => Console.WriteLine($"[Error: {source}] {data}");
-        public void LogInfo(object data) => Console.WriteLine($"[Info: {source}] {data}");
     }
 }

@@ -37,10 +37,10 @@ public class Gun : MonoBehaviour
     public bool Attack()
     {
         var data = player.data;
-        var ammoLeft = GetComponentInChildren<GunAmmo>();
-        if (data.dead || data.stunHandler.IsStunned || !ammoLeft.Spend()) return false;
+        var gunAmmo = GetComponentInChildren<GunAmmo>();
+        if (data.dead || data.stunHandler.IsStunned || !gunAmmo.Spend()) return false;
         int count = Mathf.Max(1, numberOfProjectiles + 1) * Mathf.Max(1, bursts + 1);
-        Debug.Log($"{player} fires {count} bullet{(count == 1 ? "" : "s")} ({ammoLeft.currentAmmo}/{ammoLeft.maxAmmo} left)");
+        Debug.Log($"{player} fires {count} bullet{(count == 1 ? "" : "s")} ({gunAmmo.currentAmmo}/{gunAmmo.maxAmmo} left)");
         for (int i = 0; i < count; i++)
         {
             Vector2 aim = ((Vector2)data.aimDirection).normalized;
@@ -49,7 +49,7 @@ public class Gun : MonoBehaviour
             var bullet = Fire((Vector2)player.transform.position + aim, dir);
             ShootPojectileAction?.Invoke(bullet);
         }
-        ammoLeft.AfterShot();
+        gunAmmo.AfterShot();
         return true;
     }
 

@@ -60,7 +60,7 @@ namespace UnboundLib.Cards
             go.SetActive(false);
             var info = go.AddComponent<CardInfo>();
             var gun = go.AddComponent<Gun>();
-            var stats = go.AddComponent<ApplyCardStats>();
+            var cardStats = go.AddComponent<ApplyCardStats>();
             var mods = go.AddComponent<CharacterStatModifiers>();
             var block = go.AddComponent<Block>();
             var card = go.AddComponent<T>();
@@ -70,7 +70,7 @@ namespace UnboundLib.Cards
             info.rarity = card.GetRarity();
             info.colorTheme = card.GetTheme();
             go.name = "__" + card.GetModName() + "__" + info.cardName;
-            card.SetupCard(info, gun, stats, mods, block);
+            card.SetupCard(info, gun, cardStats, mods, block);
             if (CardChoice.instance == null) CardChoice.instance = new GameObject("CardChoice").AddComponent<CardChoice>();
             CardChoice.instance.cards.Add(info);
         }

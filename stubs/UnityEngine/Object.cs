@@ -42,7 +42,7 @@ namespace UnityEngine
         {
             var src = original is Component c ? c.gameObject : original as GameObject;
             var map = new Dictionary<Object, Object>();
-            var copy = Copy(src, parent, map);
+            Copy(src, parent, map);
             foreach (var pair in map) Remap(pair.Key, pair.Value, map);
             return (T)map[original];
         }

@@ -27,7 +27,7 @@ namespace AbsurdArsenal
     
     /// <summary>
     /// Each slot value in this file appears exactly once, and the values rise by one per class with
-    /// no gaps. Following the same pattern, a new card would take 233, the next value not yet used.
+    /// no gaps.
     /// </summary>
     public sealed class Card001 : PackCard
     {

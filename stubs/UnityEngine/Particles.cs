@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's particle system: ParticleSystem with its modules, and its renderer.
-// It keeps what it emits, moves each particle by its velocity and gravity, and lets it expire.
+// It counts what it emits and lets each particle expire at the end of its life.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -8,9 +8,7 @@ namespace UnityEngine
     {
         struct Particle
         {
-            public Vector3 position, velocity;
-            public float age, lifetime, size;
-            public Color32 color;
+            public float age, lifetime;
         }
 
         List<Particle> particles = new List<Particle>();
@@ -52,34 +50,19 @@ namespace UnityEngine
         public void Emit(EmitParams emitParams, int count)
         {
             for (int i = 0; i < count && particles.Count < maxParticles; i++)
-                particles.Add(new Particle
-                {
-                    position = emitParams.position,
-                    velocity = emitParams.velocity,
-                    lifetime = emitParams.startLifetime,
-                    size = emitParams.startSize,
-                    color = emitParams.startColor
-                });
+                particles.Add(new Particle { lifetime = emitParams.startLifetime });
         }
 
-        // Ages the particles, drops the expired ones and moves the rest (gravity as in Physics.gravity).
+        // Ages the particles and drops the expired ones.
         internal protected override void EngineTick()
         {
             if (particles.Count == 0 || !gameObject.activeInHierarchy) return;
-            float dt = Time.deltaTime;
-            Vector3 fall = new Vector3(0f, -9.81f * gravityModifier.constant * dt, 0f);
             for (int i = particles.Count - 1; i >= 0; i--)
             {
                 Particle p = particles[i];
-                p.age += dt;
-                if (p.age >= p.lifetime)
-                {
-                    particles.RemoveAt(i);
-                    continue;
-                }
-                p.velocity += fall;
-                p.position += p.velocity * dt;
-                particles[i] = p;
+                p.age += Time.deltaTime;
+                if (p.age >= p.lifetime) particles.RemoveAt(i);
+                else particles[i] = p;
             }
         }
 
